@@ -1,0 +1,39 @@
+using System.Windows.Forms;
+using SydaVia;
+
+
+namespace ZenneVel.Froms
+{
+    public partial class Form_Search_Final : Form
+    {
+        private System.Resources.ResourceManager _myResource;
+
+        public AiXML.mainConfig _mCfg = new AiXML.mainConfig();
+
+
+        public Form_Search_Final()
+        {
+            InitializeComponent();
+
+            // Runs after InitializeComponent, so designer text already applied keeps the previous
+            // culture; only later lookups follow this setting.
+            init_Language();
+        }
+
+        public void init_Language()
+        {
+            // Anything other than English selects Korean.
+            if (_mCfg._LanguageType == AiXML.comm._Def_Language_English)
+            {
+                System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en");
+            }
+            else
+            {
+                System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("ko-KR");
+            }
+
+            _myResource = new System.Resources.ResourceManager(this.ToString(), typeof(Form_Search_Final).Assembly);
+        }
+
+    }
+}
