@@ -1,6 +1,6 @@
 using SydaVia.AiXML;
-using DesignComm;
-using SQLiteProvider;
+using ZenneVel;
+using System.Data.SQLite;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -19,9 +19,9 @@ namespace ZenneVel.Froms
         /// <summary>
         /// Null until a layout is loaded or an action is chosen at save time.
         /// </summary>
-        private DesignFormData _DesignFormData = null;
-        public controlItemEvents controlItemEvents_Comm;
-        public controlItemEvents controlItemEvents_Button;
+        private DesignComm.DesignFormData _DesignFormData = null;
+        public DesignComm.controlItemEvents controlItemEvents_Comm;
+        public DesignComm.controlItemEvents controlItemEvents_Button;
 
         public List<fieldType> _Columnlist; // Table Field 정보 미리 읽기..
         public string current_Design_ActionMode
@@ -71,7 +71,7 @@ namespace ZenneVel.Froms
             // Keeps 100 pixels of scroll room beyond the farthest control on the canvas.
             pnControls.SetAutoScrollMargin(100, 100);
 
-            controlItemEvents_Comm = new controlItemEvents(
+            controlItemEvents_Comm = new DesignComm.controlItemEvents(
                 new EventHandler(control_MouseEnter),
                 new EventHandler(control_MouseLeave),
                 new MouseEventHandler(control_MouseDown),
@@ -84,7 +84,7 @@ namespace ZenneVel.Froms
             );
 
             // Identical to controlItemEvents_Comm except for the Click handler.
-            controlItemEvents_Button = new controlItemEvents(
+            controlItemEvents_Button = new DesignComm.controlItemEvents(
                 new EventHandler(control_MouseEnter),
                 new EventHandler(control_MouseLeave),
                 new MouseEventHandler(control_MouseDown),
@@ -176,7 +176,7 @@ namespace ZenneVel.Froms
                 MessageBox.Show("Please select a database");
             }
 
-            DesignComm.DesignComm.DbFieldConverter_initFetField(textBox_DB_Name.Text, textBox_Table_Name.Text);
+            DesignComm.DbFieldConverter_initFetField(textBox_DB_Name.Text, textBox_Table_Name.Text);
 
             init_listBox_Items();
         }
@@ -205,7 +205,7 @@ namespace ZenneVel.Froms
         /// </summary>
         public void LoadFormData(string in_ActionName)
         {
-            _DesignFormData = DesignComm.DesignComm.Load_FormXML_DB(
+            _DesignFormData = DesignComm.Load_FormXML_DB(
                 textBox_DB_Name.Text,
                 textBox_Table_Name.Text,
                 in_ActionName);
@@ -214,7 +214,7 @@ namespace ZenneVel.Froms
             {
                 if (_DesignFormData._form.Length > 0)
                 {
-                    DesignComm.DesignComm.loadFormXML(pnControls, _DesignFormData._form, controlItemEvents_Comm, false);
+                    DesignComm.loadFormXML(pnControls, _DesignFormData._form, controlItemEvents_Comm, false);
                     setMode(_Def_Item_Mode_Design);
                     return;
                 }
@@ -222,7 +222,7 @@ namespace ZenneVel.Froms
             else
             {
                 // A row id of -1 marks a record that has not been stored yet.
-                _DesignFormData = new DesignFormData(-1, textBox_Table_Name.Text, in_ActionName, "");
+                _DesignFormData = new DesignComm.DesignFormData(-1, textBox_Table_Name.Text, in_ActionName, "");
             }
 
             List<fieldType> _fieldType = SQLiteComm.getTableFields(textBox_DB_Name.Text, textBox_Table_Name.Text);
@@ -248,7 +248,7 @@ namespace ZenneVel.Froms
                 }
                 string _actionname = form.getSelect();
 
-                DesignFormData design = DesignComm.DesignComm.Load_FormXML_DB(textBox_DB_Name.Text, textBox_Table_Name.Text, _actionname);
+                DesignComm.DesignFormData design = DesignComm.Load_FormXML_DB(textBox_DB_Name.Text, textBox_Table_Name.Text, _actionname);
 
                 if (design != null)
                 {
@@ -269,7 +269,7 @@ namespace ZenneVel.Froms
                 else
                 {
                     current_Design_ActionMode = _actionname;
-                    _DesignFormData = new DesignFormData(-1, textBox_Table_Name.Text, current_Design_ActionMode, "");
+                    _DesignFormData = new DesignComm.DesignFormData(-1, textBox_Table_Name.Text, current_Design_ActionMode, "");
                 }
             }
             else
@@ -278,7 +278,7 @@ namespace ZenneVel.Froms
                 // the same action name, so that row is reused.
                 if (_DesignFormData._rowid < 1)
                 {
-                    DesignFormData design = DesignComm.DesignComm.Load_FormXML_DB(textBox_DB_Name.Text, textBox_Table_Name.Text, _DesignFormData._action_name);
+                    DesignComm.DesignFormData design = DesignComm.Load_FormXML_DB(textBox_DB_Name.Text, textBox_Table_Name.Text, _DesignFormData._action_name);
                     if (design != null)
                     {
                         _DesignFormData._rowid = design._rowid;
@@ -293,13 +293,13 @@ namespace ZenneVel.Froms
                 // as no layout and generates default items.
                 if (pnControls.Controls.Count > 0)
                 {
-                    _DesignFormData._form = DesignComm.DesignComm.getXML_From_Controls(pnControls);
-                    isSave = DesignComm.DesignComm.Save_FormXML_DB(textBox_DB_Name.Text, textBox_Table_Name.Text, _DesignFormData);
+                    _DesignFormData._form = DesignComm.getXML_From_Controls(pnControls);
+                    isSave = DesignComm.Save_FormXML_DB(textBox_DB_Name.Text, textBox_Table_Name.Text, _DesignFormData);
                 }
                 else
                 {
                     _DesignFormData._form = "";
-                    isSave = DesignComm.DesignComm.Save_FormXML_DB(textBox_DB_Name.Text, textBox_Table_Name.Text, _DesignFormData);
+                    isSave = DesignComm.Save_FormXML_DB(textBox_DB_Name.Text, textBox_Table_Name.Text, _DesignFormData);
                 }
 
                 // A false result from Save_FormXML_DB shows no message. Only exceptions show the
@@ -492,7 +492,7 @@ namespace ZenneVel.Froms
                 copyItems.Add(_RubberBand.Control);
             }
 
-            DesignComm.DesignComm.toClipboard_XML(copyItems);
+            DesignComm.toClipboard_XML(copyItems);
         }
 
         // 에디터 화면 키 이벤트!!!
@@ -794,7 +794,7 @@ namespace ZenneVel.Froms
                 textBox_Table_Name.Text = frm._selectTableName;
 
 
-                DesignComm.DesignComm.DbFieldConverter_initFetField(textBox_DB_Name.Text, textBox_Table_Name.Text);
+                DesignComm.DbFieldConverter_initFetField(textBox_DB_Name.Text, textBox_Table_Name.Text);
 
                 init_listBox_Items();
             }
@@ -917,7 +917,7 @@ namespace ZenneVel.Froms
         {
             // Pasted controls are wired with controlItemEvents_Comm, the set without a Click
             // handler, whatever their type. They then replace the current group as the selection.
-            List<Control> copyItems = DesignComm.DesignComm.fromClipboard_XML(pnControls, controlItemEvents_Comm);
+            List<Control> copyItems = DesignComm.fromClipboard_XML(pnControls, controlItemEvents_Comm);
             MultSelect_clear();
             foreach (Control tclItem in copyItems)
             {

@@ -11,7 +11,7 @@ namespace ZenneVel.Froms
     {
         private System.Resources.ResourceManager _myResource;
 
-        public AiXML.mainConfig _mCfg = new AiXML.mainConfig();
+        public SydaVia.AiXML.mainConfig _mCfg = new SydaVia.AiXML.mainConfig();
 
 
         public Form_Search()
@@ -26,7 +26,7 @@ namespace ZenneVel.Froms
         public void init_Language()
         {
             // Any language value other than English falls through to Korean.
-            if (_mCfg._LanguageType == AiXML.comm._Def_Language_English)
+            if (_mCfg._LanguageType == evneZo.comm._Def_Language_English)
             {
                 System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en");
             }

@@ -8,7 +8,7 @@ namespace ZenneVel.Froms
     {
         private System.Resources.ResourceManager _myResource;
 
-        public AiXML.mainConfig _mCfg = new AiXML.mainConfig();
+        public SydaVia.AiXML.mainConfig _mCfg = new SydaVia.AiXML.mainConfig();
 
 
         public Form_Search_Final()
@@ -23,7 +23,7 @@ namespace ZenneVel.Froms
         public void init_Language()
         {
             // Anything other than English selects Korean.
-            if (_mCfg._LanguageType == AiXML.comm._Def_Language_English)
+            if (_mCfg._LanguageType == evneZo.comm._Def_Language_English)
             {
                 System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en");
             }

@@ -9,7 +9,7 @@ namespace ZenneVel.Froms
     {
         private System.Resources.ResourceManager _myResource;
 
-        public AiXML.mainConfig _mCfg = new AiXML.mainConfig();
+        public SydaVia.AiXML.mainConfig _mCfg = new SydaVia.AiXML.mainConfig();
 
 
         public Form_Search_Main()
@@ -29,7 +29,7 @@ namespace ZenneVel.Froms
         {
             // Sets the UI culture for the whole thread; any value other than English selects
             // Korean.
-            if (_mCfg._LanguageType == AiXML.comm._Def_Language_English)
+            if (_mCfg._LanguageType == evneZo.comm._Def_Language_English)
             {
                 System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en");
             }

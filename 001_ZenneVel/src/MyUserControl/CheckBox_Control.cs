@@ -7,7 +7,7 @@ namespace ZenneVel.MyUserControl
     /// Check box that the card layout designer can bind to a database field by name, through the
     /// shared value interface.
     /// </summary>
-    public class CheckBox_Control : CheckBox, SydaVia.IxraTia.Interface_ValueComm_DesignForm
+    public class CheckBox_Control : CheckBox, SydaVia.AiXML.Interface_ValueComm_DesignForm
     {
         public string _FieldName = "";
         private int _mode = 0;

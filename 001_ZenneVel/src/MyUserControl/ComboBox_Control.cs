@@ -7,7 +7,7 @@ namespace ZenneVel.MyUserControl
     /// Combo box that the card layout designer can bind to a database field by name, through the
     /// shared value interface.
     /// </summary>
-    public class ComboBox_Control : ComboBox, SydaVia.IxraTia.Interface_ValueComm_DesignForm
+    public class ComboBox_Control : ComboBox, SydaVia.AiXML.Interface_ValueComm_DesignForm
     {
         public string _FieldName = "";
         int _mode = 0;

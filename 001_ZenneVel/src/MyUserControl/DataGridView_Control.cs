@@ -7,7 +7,7 @@ namespace ZenneVel.MyUserControl
     /// Grid that the card layout designer can bind to a database field by name, through the shared
     /// value interface.
     /// </summary>
-    public class DataGridView_Control : DataGridView, SydaVia.IxraTia.Interface_ValueComm_DesignForm
+    public class DataGridView_Control : DataGridView, SydaVia.AiXML.Interface_ValueComm_DesignForm
     {
         public string _FieldName = "";
         private int _mode = 0;

@@ -7,7 +7,7 @@ namespace ZenneVel.MyUserControl
     /// Date picker that the card layout designer can bind to a database field by name, through the
     /// shared value interface.
     /// </summary>
-    public class DateTimePicker_Control : DateTimePicker, SydaVia.IxraTia.Interface_ValueComm_DesignForm
+    public class DateTimePicker_Control : DateTimePicker, SydaVia.AiXML.Interface_ValueComm_DesignForm
     {
         public string _FieldName = "";
         public DateTimePicker_Control()

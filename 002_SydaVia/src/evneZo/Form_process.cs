@@ -16,7 +16,7 @@ namespace evneZo
     {
         private ResourceManager _myResource;
 
-        public AiXML.mainConfig _mCfg = new SydaVia.AiXML.mainConfig();
+        public SydaVia.AiXML.mainConfig _mCfg = new SydaVia.AiXML.mainConfig();
         public bool _isCalcel = false;
         public bool _isWinClose = false;
 

@@ -1,11 +1,8 @@
 using System.Windows.Forms;
 using System.Text.RegularExpressions;  // 정규식
 using SydaVia.AiXML;
-using SydaVia.AiXML.XMP;
 using ThoughtWorks.QRCode.Codec;
 using System.Windows;
-using SydaVia.comm_pdf;
-using Gios.Pdf;
 
 namespace evneZo
 {

@@ -37,7 +37,7 @@ namespace evneZo
 
             if (in_process != null) in_process.processMessage = " 데이터 변환을 시작 합니다.";
 
-            qrcodeConfig vcardconfig = new AiXML.qrcodeConfig();
+            qrcodeConfig vcardconfig = new SydaVia.AiXML.qrcodeConfig();
 
 
             // Column names come from sheet row 1. Fewer than two columns counts as nothing to

@@ -9,7 +9,6 @@ using Microsoft.Office.Interop.Excel;
 using excel = Microsoft.Office.Interop.Excel;
 
 using evneZo;
-using AiConvertFiles;
 using AMS.Profile;
 
 namespace SydaVia.AiXML

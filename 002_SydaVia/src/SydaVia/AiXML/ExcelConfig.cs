@@ -4,10 +4,7 @@ using Microsoft.Office.Interop.Excel;
 using excel = Microsoft.Office.Interop.Excel;
 
 using evneZo;
-using AiMessageBox;
-using AiXmlConfig;
 using AMS.Profile;
-using Ini;
 
 namespace SydaVia.AiXML
 {

@@ -6,9 +6,7 @@ using System.Drawing;
 using ImageAttributes = System.Drawing.Imaging.ImageAttributes;
 using Microsoft.Office.Core;
 using System.Threading;
-using Custom_Controls;
 using evneZo;
-using evneZo.util;
 
 namespace SydaVia.AiXML
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using evneZo;
 using System.IO;
-using Gios.Pdf;
 using System.Drawing.Imaging;
 using System.Drawing;
 

@@ -36,7 +36,7 @@ namespace SydaVia.Forms {
         public void init_Language() {
             // _mCfg has a field initializer, so it is already built when the constructor calls
             // this.
-            if (_mCfg._LanguageType == SydaVia.evneZo.comm._Def_Language_English) {
+            if (_mCfg._LanguageType == evneZo.comm._Def_Language_English) {
                 System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en");
             } else {
                 System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("ko-KR");
@@ -44,7 +44,7 @@ namespace SydaVia.Forms {
             _myResource = new System.Resources.ResourceManager(ToString(), typeof(UserControl_Layout).Assembly);
         }
         public bool is_Language_En() {
-            if (_mCfg._LanguageType == SydaVia.evneZo.comm._Def_Language_English) {
+            if (_mCfg._LanguageType == evneZo.comm._Def_Language_English) {
                 return true;
             }
             return false;
@@ -57,7 +57,7 @@ namespace SydaVia.Forms {
         }
 
         public void initLicense() {
-            if (!SydaVia.evneZo.License.license.isLicense()) {
+            if (!evneZo.License.license.isLicense()) {
                 license_msg.Text = "NOT REGISTERED";
                 license_msg.Show();
             } else {
@@ -140,12 +140,12 @@ namespace SydaVia.Forms {
 
             // Any other sort type, including no selection (-1), skips the count checks and runs
             // directly.
-            if (_config._sort_Type == SydaVia.evneZo.comm._Def_ReorderType_BoundleSort) {
+            if (_config._sort_Type == evneZo.comm._Def_ReorderType_BoundleSort) {
                 if (_config._countL < 1 || _config._countM < 1 || _config._countP < 1) {
                     MessageBox.Show("Please enter the number to place.");
                     return;
                 }
-            } else if (_config._sort_Type == SydaVia.evneZo.comm._Def_ReorderType_Descent || _config._sort_Type == SydaVia.evneZo.comm._Def_ReorderType_Mirror) {
+            } else if (_config._sort_Type == evneZo.comm._Def_ReorderType_Descent || _config._sort_Type == evneZo.comm._Def_ReorderType_Mirror) {
                 // Descent and Mirror use only the L and M counts. P is hidden for them and not
                 // checked.
                 if (_config._countL < 1 || _config._countM < 1) {
@@ -173,21 +173,21 @@ namespace SydaVia.Forms {
             label_count_P.Visible = false;
             numericUpDown_count_P.Visible = false;
 
-            if (comboBox_SortType.SelectedIndex == SydaVia.evneZo.comm._Def_ReorderType_BoundleSort) {
+            if (comboBox_SortType.SelectedIndex == evneZo.comm._Def_ReorderType_BoundleSort) {
                 label_count_L.Visible = true;
                 numericUpDown_count_L.Visible = true;
                 label_count_M.Visible = true;
                 numericUpDown_count_M.Visible = true;
                 label_count_P.Visible = true;
                 numericUpDown_count_P.Visible = true;
-            } else if (comboBox_SortType.SelectedIndex == SydaVia.evneZo.comm._Def_ReorderType_Descent) {
+            } else if (comboBox_SortType.SelectedIndex == evneZo.comm._Def_ReorderType_Descent) {
                 label_count_L.Visible = true;
                 numericUpDown_count_L.Visible = true;
                 label_count_M.Visible = true;
                 numericUpDown_count_M.Visible = true;
                 label_count_P.Visible = false;
                 numericUpDown_count_P.Visible = false;
-            } else if (comboBox_SortType.SelectedIndex == SydaVia.evneZo.comm._Def_ReorderType_Mirror) {
+            } else if (comboBox_SortType.SelectedIndex == evneZo.comm._Def_ReorderType_Mirror) {
                 label_count_L.Visible = true;
                 numericUpDown_count_L.Visible = true;
                 label_count_M.Visible = true;
