@@ -97,6 +97,7 @@ namespace SydaVia.Forms
         ResourceManager _myResource = null;
 
         private string dbConnection;
+        private SQLiteConnection _Connection = null;
 
         public void init_Language()
         {
@@ -150,16 +151,19 @@ namespace SydaVia.Forms
 
         private void button_Close_Click(object sender, EventArgs e)
         {
-
+            SQLiteComm.closeDB(_Connection);
+            _Connection = null;
         }
 
         private void button_open_Click(object sender, EventArgs e)
         {
-
+            SQLiteComm.closeDB(_Connection);
+            _Connection = SQLiteComm.openDB(textBox_DBfilePath.Text, comm._Def_AiXMLDB_Password);
         }
 
         private void createDB()
         {
+            SQLiteComm.makeDBFile(textBox_DBfilePath.Text);
         }
         private void button_select_Click(object sender, EventArgs e)
         {
