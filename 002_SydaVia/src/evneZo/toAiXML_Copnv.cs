@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using Microsoft.Office.Interop.Excel;
+using Application = System.Windows.Forms.Application;
 using evneZo;
 using System.Windows.Forms;
 using SydaVia.AiXML;

@@ -15,6 +15,7 @@ using SydaVia.AiXML;
 
 using evneZo.images;
 using Microsoft.Office.Interop.Excel;
+using Application = System.Windows.Forms.Application;
 
 namespace evneZo
 {

@@ -20,6 +20,36 @@ namespace SydaVia.AiXML
         public static int _Def_GetType_Value2 = 2;
 
         /// <summary>
+        /// 필드명(헤더) 행 번호. The data rows start on the row after it.
+        /// </summary>
+        public static int rowHeader = 1;
+
+        /// <summary>
+        /// Excel 파일 열기
+        /// Opens the workbook in its own Excel instance and takes its first sheet. Returns null
+        /// when the file cannot be opened; closeExcelFile releases what it returns.
+        /// </summary>
+        /// <param name="in_FileName"></param>
+        /// <returns></returns>
+        public static SydaVia.AiXML.ExcelConfig openExcelFile(string in_FileName)
+        {
+            SydaVia.AiXML.ExcelConfig config = new SydaVia.AiXML.ExcelConfig(in_FileName);
+            try
+            {
+                config._excelApp = new Microsoft.Office.Interop.Excel.Application();
+                config._excelApp.DisplayAlerts = false;
+                config._Workbook = config._excelApp.Workbooks.Open(in_FileName);
+                config._Worksheet = (Worksheet)config._Workbook.Sheets[1];
+                return config;
+            }
+            catch
+            {
+                closeExcelFile(config);
+                return null;
+            }
+        }
+
+        /// <summary>
         /// Excel 종료
         /// </summary>
         /// <param name="in_Config"></param>
@@ -77,7 +107,7 @@ namespace SydaVia.AiXML
         {
             try
             {
-                if (obj != null)
+                if (obj != null && Marshal.IsComObject(obj))
                 {
                     Marshal.ReleaseComObject(obj);
                     obj = null;
@@ -117,7 +147,7 @@ namespace SydaVia.AiXML
 
             for (int i = 0; i < columnCount; i++)
             {
-                columnDatas[i] = Convert.ToString( values[row, i + 1] ) ;
+                columnDatas[i] = Convert.ToString( values[1, i + 1] ) ;
             }
             return columnDatas;
         }
