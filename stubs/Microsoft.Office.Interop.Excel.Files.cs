@@ -109,6 +109,9 @@ namespace Microsoft.Office.Interop.Excel
             const double margin = 20, rowHeight = 15;
             using (PdfDocument doc = new PdfDocument())
             {
+                // Left uncompressed: under Mono PDFsharp's deflated streams come out truncated.
+                doc.Options.NoCompression = true;
+                doc.Options.CompressContentStreams = false;
                 PdfPage page = doc.AddPage();
                 using (XGraphics g = XGraphics.FromPdfPage(page))
                 {
@@ -140,8 +143,8 @@ namespace Microsoft.Office.Interop.Excel
 
         /// <summary>
         /// Gives PDFsharp a font where it finds none of its own (as on Linux): the first of these
-        /// system fonts that exists, whatever family is asked for (Malgun Gothic and Droid Sans
-        /// Fallback also hold Hangul).
+        /// system fonts that exists, whatever family is asked for (Malgun Gothic and NanumGothic
+        /// (Debian fonts-nanum) also hold Hangul; DejaVu Sans has none).
         /// </summary>
         private class SystemFontResolver : IFontResolver
         {
@@ -149,7 +152,7 @@ namespace Microsoft.Office.Interop.Excel
             {
                 Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Fonts), "malgun.ttf"),
                 Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Fonts), "arial.ttf"),
-                "/usr/share/fonts/truetype/droid/DroidSansFallbackFull.ttf",
+                "/usr/share/fonts/truetype/nanum/NanumGothic.ttf",
                 "/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf",
             };
             private byte[] _font;
