@@ -116,7 +116,7 @@ namespace SydaVia.Forms
 
         /// <summary> QR코드 라이브러리
         /// </summary>
-        public BarcodeLib.Barcode b = new Barcode();
+        public BarcodeLib.Barcode b = new BarcodeLib.Barcode();
 
         public SydaVia.AiXML.mainConfig _mCfg = new SydaVia.AiXML.mainConfig();
 
