@@ -67,7 +67,7 @@ namespace ZenneVel.Froms
             listView_Files.Columns.Add("size", - 2, HorizontalAlignment.Left);
 
             // get file list by searchFilter
-            List<System.IO.FileInfo> result = DiskControl.getFileList(comm.getFolder(comm._Def_getFolder_DB_Data));
+            List<System.IO.FileInfo> result = new List<System.IO.FileInfo>(DiskControl.getFileList(comm.getFolder(comm._Def_getFolder_DB_Data)));
             foreach (FileInfo file in result)
             {
                 ListViewItem li = new ListViewItem(new string[] { file.FullName, file.Length.ToString() });

@@ -71,7 +71,7 @@ namespace ZenneVel.Froms
             this.listView_Files.Columns.Add("size", -2, HorizontalAlignment.Left);
 
             // item 
-            List<FileInfo> list = DiskControl.getFileList(comm.getFolder(comm._Def_getFolder_DB_Backup));
+            List<FileInfo> list = new List<FileInfo>(DiskControl.getFileList(comm.getFolder(comm._Def_getFolder_DB_Backup)));
 
             foreach ( FileInfo item in list) 
             { 

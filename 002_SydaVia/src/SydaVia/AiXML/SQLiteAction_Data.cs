@@ -108,7 +108,7 @@ namespace SydaVia.AiXML
         /// <param name="in_Text">         查詢的條件式 eg >, </param>
         /// <param name="in_isView">       是不是要顯示於 datagridview</param>
         /// <param name="in_dateTimeStartAndEnd">       專給日期時間用的，區間查詢判斷用</param>
-        public selectObject(String in_Key, String in_Type, String in_DataType, String in_Text, Boolean in_isView, Boolean in_dateTimeStartAndEnd)
+        public selectObject(String in_Key, String in_Type, String in_DataType, String in_Text, Boolean in_isView, Boolean in_dateTimeStartAndEnd = false)
         {
             _Key = in_Key;
             _Type = in_Type;

@@ -830,7 +830,7 @@ namespace SydaVia.AiXML
         /// <param name="in_isString"></param>
         /// <param name="in_keyValue"></param>
         /// <returns></returns>
-        public static string makeKeyVal(string in_Key, string in_Value, bool in_isString, bool in_keyValue)
+        public static string makeKeyVal(string in_Key, string in_Value, bool in_isString, bool in_keyValue = false)
         {
             string m_Val = "";
             if (in_isString) m_Val = in_Value.Replace("'", "''");
