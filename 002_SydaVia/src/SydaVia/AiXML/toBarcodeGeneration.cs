@@ -66,9 +66,9 @@ namespace SydaVia.AiXML
             // The row limit applies only when barcode generation is not marked free; without a
             // licence, a sheet with more rows than the allowed count stops before any file is
             // made.
-            if (!License.license._Def_Free_BarCodeGenerator)
+            if (!evneZo.License.license._Def_Free_BarCodeGenerator)
             {
-                if ((!License.license.isLicense()) && iRowCount > License.license._Def_NoLicenseProcessItemCount)
+                if ((!evneZo.License.license.isLicense()) && iRowCount > evneZo.License.license._Def_NoLicenseProcessItemCount)
                 {
                     if (in_process != null)
                     {

@@ -135,7 +135,7 @@ namespace SydaVia.AiXML
             int MaxRows = ExcelComm.getRowCount(in_dCfg._Worksheet_data);
 
             // License Check
-            if ((!License.license.isLicense()) && MaxRows > License.license._Def_NoLicenseProcessItemCount)
+            if ((!evneZo.License.license.isLicense()) && MaxRows > evneZo.License.license._Def_NoLicenseProcessItemCount)
             {
                 if (in_process != null)
                 {

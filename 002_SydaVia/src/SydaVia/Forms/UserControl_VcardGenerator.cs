@@ -219,7 +219,7 @@ namespace SydaVia.Forms
         {
             // The red label is visible only while the license check fails. Calling this again
             // after registration hides it.
-            if(!License.license.isLicense())
+            if(!evneZo.License.license.isLicense())
             {
                 this.license_msg.Text = "NOT REGISTERED";
                 this.license_msg.Show();
