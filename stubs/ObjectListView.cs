@@ -348,7 +348,10 @@ namespace BrightIdeasSoftware
             _editArgs = args;
             _editColumn = c;
             _editRow = in_item.Tag;
-            Controls.Add(_editControl);
+            // The editor sits on the list's parent, above the list (CellBounds are in the list's coordinates).
+            Control host = Parent ?? this;
+            if (host != this) _editControl.Location = host.PointToClient(PointToScreen(_editControl.Location));
+            host.Controls.Add(_editControl);
             _editControl.BringToFront();
             hookKeys(_editControl);
             _editControl.Leave += editControl_Leave;
@@ -393,7 +396,7 @@ namespace BrightIdeasSoftware
                 CellEditFinished?.Invoke(this, args);
             }
             ctl.Leave -= editControl_Leave;
-            Controls.Remove(ctl);
+            ctl.Parent?.Controls.Remove(ctl);
             BeginInvoke(new MethodInvoker(ctl.Dispose));
             _editArgs = null;
             _editColumn = null;

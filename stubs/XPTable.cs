@@ -245,11 +245,10 @@ namespace XPTable.Models
 
         public Table()
         {
-            Padding = new Padding(1);
+            SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.ResizeRedraw, true);
             BackColor = SystemColors.Window;
             _grid = new TableGrid(this)
             {
-                Dock = DockStyle.Fill,
                 VirtualMode = true,
                 AllowUserToAddRows = false,
                 AllowUserToDeleteRows = false,
@@ -618,17 +617,18 @@ namespace XPTable.Models
         }
         #endregion
 
+        // The grid fills the control inside a 1-pixel border.
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            _grid.Bounds = new Rectangle(1, 1, Math.Max(0, Width - 2), Math.Max(0, Height - 2));
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
             using (var pen = new Pen(ContainsFocus ? _borderColor : _unfocusedBorderColor))
                 e.Graphics.DrawRectangle(pen, 0, 0, Width - 1, Height - 1);
-        }
-
-        protected override void OnResize(EventArgs e)
-        {
-            base.OnResize(e);
-            Invalidate();
         }
 
         private class TableGrid : DataGridView
