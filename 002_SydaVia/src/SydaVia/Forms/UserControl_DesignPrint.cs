@@ -557,7 +557,7 @@ namespace SydaVia.Forms
             comboBox_PrintName_Column.Items.Clear();
             comboBox_PrintName_Column.Items.Add(DesignPrint_Config._Def_sunbun);
             
-            List<string> _excelColumns = ExcelComm.getColumns(ws1, ExcelComm._Def_GetType_Value, 1);
+            List<string> _excelColumns = new List<string>(ExcelComm.getColumns(ws1, ExcelComm._Def_GetType_Value, 1));
 
             foreach (string i in _excelColumns)
             {
