@@ -20,6 +20,7 @@ namespace ZenneVel.Froms
     public partial class Form_DB_Create : Form
     {
         public ToSQLite _ToSQLite;
+        public ToSQLite_Config _config;
 
         private ResourceManager _myResource;
 

@@ -501,9 +501,9 @@ namespace ZenneVel.Froms
             if (e.Control && e.KeyCode == Keys.A)
             {
                 MultSelect_clear();
-                for (int i = 0; i < pnControls.Controls.Count; i++)
+                foreach (Control c in designControls())
                 {
-                    _MultSelect.Add(new_RubberBand(pnControls.Controls[i]));
+                    _MultSelect.Add(new_RubberBand(c));
                 }
             }
             if (e.Control && e.KeyCode == Keys.C)
@@ -773,6 +773,20 @@ namespace ZenneVel.Froms
             }
         }
 
+        /// <summary>
+        /// The designed controls on the canvas, without the trackers and the selection band: a
+        /// fixed list, because each new tracker joins the canvas while the selection is made.
+        /// </summary>
+        private List<Control> designControls()
+        {
+            List<Control> items = new List<Control>();
+            foreach (Control c in pnControls.Controls)
+            {
+                if (!(c is RectTracker) && c.GetType().Name != "RubberBand_Control") items.Add(c);
+            }
+            return items;
+        }
+
         private void tool_SaveForm_Click(object sender, EventArgs e)
         {
             SaveToXML();
@@ -901,9 +915,9 @@ namespace ZenneVel.Froms
             else if (in_option == "all")
             {
                 MultSelect_clear();
-                for (int i = 0; i < pnControls.Controls.Count; i++)
+                foreach (Control c in designControls())
                 {
-                    _MultSelect.Add(new_RubberBand(pnControls.Controls[i]));
+                    _MultSelect.Add(new_RubberBand(c));
                 }
 
                 DeleteControls("select");
@@ -976,9 +990,9 @@ namespace ZenneVel.Froms
                 return;
             }
 
-            for (int i = 0; i < pnControls.Controls.Count; i++)
+            foreach (Control c in designControls())
             {
-                _MultSelect.Add(new_RubberBand(pnControls.Controls[i]));
+                _MultSelect.Add(new_RubberBand(c));
             }
 
         }
@@ -1302,9 +1316,9 @@ namespace ZenneVel.Froms
                 return;
             }
 
-            for (int i = 0; i < pnControls.Controls.Count; i++)
+            foreach (Control c in designControls())
             {
-                _MultSelect.Add(new_RubberBand(pnControls.Controls[i]));
+                _MultSelect.Add(new_RubberBand(c));
             }
         }
 

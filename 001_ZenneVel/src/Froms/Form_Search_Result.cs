@@ -283,7 +283,7 @@ namespace ZenneVel.Froms
         {
             // 다시 조회해서 보여주기
             _config.listQueryResult = SydaVia.AiXML.SQLiteComm.Query(_config.Connection
-                , _config._Query);
+                , _config._Query, _QueryValues);
 
             // On a null result or one without field names, the table keeps showing the previous
             // rows.

@@ -31,6 +31,7 @@ namespace ZenneVel.Froms
         public bool _isOK;
         public List<fieldType> _Columnlist;
         public List<string[]> _DataList;
+        public ExcelConfig _ExcelConfig;
 
         /// <summary>
         /// Dialog that opens a workbook, lists its sheets, and previews the chosen sheet's fields

@@ -16,6 +16,7 @@ namespace ZenneVel.Froms
     {
         private ResourceManager _myResource;
         public mainConfig _mCfg;
+        public ToSQLite_Config _config;
         public Form_changePassword()
         {
             // _config must exist before setVal runs, because setVal reads it.

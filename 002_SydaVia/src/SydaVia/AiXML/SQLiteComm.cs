@@ -683,7 +683,10 @@ namespace SydaVia.AiXML
             SQLiteCommand sqlite_cmd = new SQLiteCommand(in_Sql, in_Connection);
             sqlite_cmd.ExecuteNonQuery();
         }
-        public static QueryResult Query(SQLiteConnection in_Connection, string in_Sql)
+        /// <summary>
+        /// in_Values are bound in order to the parameters @p0, @p1, ... of in_Sql.
+        /// </summary>
+        public static QueryResult Query(SQLiteConnection in_Connection, string in_Sql, params object[] in_Values)
         {
             QueryResult retVal = new QueryResult();
 
@@ -700,6 +703,8 @@ namespace SydaVia.AiXML
                 {
                     using (SQLiteCommand cmd = new SQLiteCommand(in_Sql, in_Connection, tran))
                     {
+                        for (int ii = 0; in_Values != null && ii < in_Values.Length; ii++)
+                            cmd.Parameters.AddWithValue("@p" + ii, in_Values[ii]);
                         using (SQLiteDataReader rdr = cmd.ExecuteReader())
                         {
                             int rowNum = 0;
