@@ -38,7 +38,7 @@ namespace ZenneVel.Tests
             if (!t.Join(TimeSpan.FromMinutes(3)))
                 throw new TimeoutException("the test body did not end");
             if (error != null)
-                throw new Exception("test body failed", error);
+                throw new Exception("test body failed: " + error, error);
         }
 
         private static void answerDialogs()
