@@ -4,4 +4,5 @@ set -euo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
 export USERPROFILE="$(mktemp -d)"
+dotnet build examples/ExcelHost/ExcelHost.csproj
 dotnet test tests/ZenneVel.Tests.csproj --logger "console;verbosity=normal"
