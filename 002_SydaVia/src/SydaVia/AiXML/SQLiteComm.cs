@@ -758,8 +758,8 @@ namespace SydaVia.AiXML
                                     rowNum++;
                                 }
                             }
-                            if (m_ConnectionClose_use) in_Connection.Close();
                             tran.Commit();
+                            if (m_ConnectionClose_use) in_Connection.Close();
                             return retVal;
                         }
                     }
