@@ -96,12 +96,14 @@ namespace StubsShared
                 GlobalFontSettings.FallbackFontResolver = new Resolver();
         }
 
-        /// <summary>One system font for every family asked for; bold and italic are simulated.</summary>
+        /// <summary>One system font for every family asked for (Malgun Gothic and NanumGothic also hold Hangul); bold and italic are simulated.</summary>
         private class Resolver : IFontResolver
         {
             private static readonly string[] Candidates =
             {
+                Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Fonts), "malgun.ttf"),
                 Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Fonts), "arial.ttf"),
+                "/usr/share/fonts/truetype/nanum/NanumGothic.ttf",
                 "/usr/share/fonts/truetype/liberation/LiberationSans-Regular.ttf",
                 "/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf",
             };

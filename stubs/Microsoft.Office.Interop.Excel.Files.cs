@@ -12,7 +12,6 @@ using ClosedXML.Excel;
 using ClosedXML.Excel.Drawings;
 using Microsoft.Office.Core;
 using PdfSharp.Drawing;
-using PdfSharp.Fonts;
 using PdfSharp.Pdf;
 
 namespace Microsoft.Office.Interop.Excel
@@ -104,8 +103,7 @@ namespace Microsoft.Office.Interop.Excel
         /// </summary>
         internal static void ExportPdf(Worksheet ws, string file)
         {
-            if (GlobalFontSettings.FontResolver == null && GlobalFontSettings.FallbackFontResolver == null)
-                GlobalFontSettings.FallbackFontResolver = new SystemFontResolver();
+            StubsShared.PdfFonts.Ensure();
             const double margin = 20, rowHeight = 15;
             using (PdfDocument doc = new PdfDocument())
             {
@@ -138,37 +136,6 @@ namespace Microsoft.Office.Interop.Excel
                     }
                 }
                 doc.Save(file);
-            }
-        }
-
-        /// <summary>
-        /// Gives PDFsharp a font where it finds none of its own (as on Linux): the first of these
-        /// system fonts that exists, whatever family is asked for (Malgun Gothic and NanumGothic
-        /// (Debian fonts-nanum) also hold Hangul; DejaVu Sans has none).
-        /// </summary>
-        private class SystemFontResolver : IFontResolver
-        {
-            private static readonly string[] Candidates =
-            {
-                Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Fonts), "malgun.ttf"),
-                Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Fonts), "arial.ttf"),
-                "/usr/share/fonts/truetype/nanum/NanumGothic.ttf",
-                "/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf",
-            };
-            private byte[] _font;
-
-            public FontResolverInfo ResolveTypeface(string familyName, bool bold, bool italic)
-            {
-                return new FontResolverInfo("StandIn", bold, italic);
-            }
-
-            public byte[] GetFont(string faceName)
-            {
-                if (_font != null) return _font;
-                string file = Candidates.FirstOrDefault(File.Exists)
-                    ?? (Directory.Exists("/usr/share/fonts") ? Directory.GetFiles("/usr/share/fonts", "*.ttf", SearchOption.AllDirectories).FirstOrDefault() : null);
-                if (file == null) throw new FileNotFoundException("No TrueType font found for the PDF export.");
-                return _font = File.ReadAllBytes(file);
             }
         }
     }
