@@ -98,7 +98,9 @@ namespace BarcodeLib
                 case SaveTypes.TIFF: format = ImageFormat.Tiff; break;
                 default: throw new ArgumentException("No image type given for " + in_path);
             }
-            _image.Save(in_path, format);
+            // Through a FileStream: Mono maps the code's backslash paths there (MONO_IOMAP), not in GDI+.
+            using (System.IO.FileStream fs = System.IO.File.Create(in_path))
+                _image.Save(fs, format);
         }
 
         /// <summary>A one-page PDF of the encoded image's size (96 pixels an inch), the bars drawn as rectangles.</summary>

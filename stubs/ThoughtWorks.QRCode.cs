@@ -59,8 +59,10 @@ namespace ThoughtWorks.QRCode.Codec
         {
             ImageFormat[] formats = { ImageFormat.Jpeg, ImageFormat.Bmp, ImageFormat.Png, ImageFormat.Gif, ImageFormat.Tiff };
             if ((int)in_type < 0 || (int)in_type >= formats.Length) throw new ArgumentException("Unknown image type " + in_type);
+            // Through a FileStream: Mono maps the code's backslash paths there (MONO_IOMAP), not in GDI+.
             using (Bitmap bmp = encode(in_text))
-                bmp.Save(in_path, formats[(int)in_type]);
+            using (System.IO.FileStream fs = System.IO.File.Create(in_path))
+                bmp.Save(fs, formats[(int)in_type]);
         }
     }
 }

@@ -383,9 +383,10 @@ namespace SydaVia.Forms
             if (evneZo.toAiXML_Copnv.run(_Workbook, rs_ws, _config, form_process))
             {
                 // ShowDialog throws on a form that is already visible, so it is hidden before
-                // being shown modally.
+                // being shown modally. Under Mono a form shown before stays disabled in ShowDialog
+                // until its window is made anew, which ShowInTaskbar does (TopLevel showed it again).
                 form_process.Hide();
-                form_process.TopLevel = true;
+                form_process.ShowInTaskbar = false;
                 form_process.ShowDialog();
             }
             else
