@@ -18,12 +18,15 @@ namespace ZenneVel.Tests
     {
         public static readonly List<string> Messages = new List<string>();
         public static Func<Form, bool> OnDialog;
+        /// <summary>The answer message boxes get (OK unless a test sets Yes for a Yes/No question); reset by each Run.</summary>
+        public static DialogResult Answer = DialogResult.OK;
 
         public static void Run(Action in_body, Func<Form, bool> in_onDialog = null)
         {
             Exception error = null;
             Messages.Clear();
             OnDialog = in_onDialog;
+            Answer = DialogResult.OK;
             Thread t = new Thread(() =>
             {
                 var timer = new System.Windows.Forms.Timer { Interval = 150 };
@@ -49,7 +52,7 @@ namespace ZenneVel.Tests
                 {
                     var field = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
                     Messages.Add(field != null ? (string)field.GetValue(f) : f.Text);
-                    f.DialogResult = DialogResult.OK;
+                    f.DialogResult = Answer;
                     f.Close();
                 }
                 else if (f.Modal && OnDialog != null && OnDialog(f))

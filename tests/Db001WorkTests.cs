@@ -1,0 +1,79 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ClosedXML.Excel;
+using XPTable.Models;
+using ZenneVel.Froms;
+using Xunit;
+using static ZenneVel.Tests.Db001Work;
+
+namespace ZenneVel.Tests
+{
+    /// <summary>The main window's DB work: search, modify, delete, export.</summary>
+    public class Db001WorkTests
+    {
+        /// <summary>Index of the result row whose NAME (column 1, after rowid) is in_Name.</summary>
+        private static int rowOf(Table in_Table, string in_Name)
+        {
+            for (int i = 0; i < in_Table.TableModel.Rows.Count; i++)
+                if (in_Table.TableModel.Rows[i].Cells[1].Text == in_Name) return i;
+            return -1;
+        }
+
+        [Fact]
+        public void ListSearch_FindsRows_ModifiesDeletesAndExportsThem()
+        {
+            string db = Make("search8");
+            string xlsx = Path.Combine(Ui.TempDir(), "found.xlsx");
+            var found = new List<string>();
+            Ui.Run(() =>
+            {
+                var main = Main(db);
+                Click(main, "searchDirectList_ToolStripMenuItem");
+            }, Once(f =>
+            {
+                if (f is Form_DB_Search_ListView)
+                {
+                    var grid = Field<DataGridView>(f, "dataGridView_Condition");
+                    foreach (DataGridViewRow r in grid.Rows)
+                        if ((string)r.Cells[0].Value == "CITY") r.Cells[2].Value = "Seoul";
+                    Button(f, "Search").PerformClick();
+                    return true;
+                }
+                if (f is Form_Search_Result res)
+                {
+                    var table = Field<Table>(res, "table_Search");
+                    for (int i = 0; i < table.TableModel.Rows.Count; i++) found.Add(table.TableModel.Rows[i].Cells[1].Text);
+                    Ui.Answer = DialogResult.Yes;
+                    table.TableModel.Selections.SelectCell(rowOf(table, "Kim"), 0);
+                    Click(res, "button_Modify");
+                    table.TableModel.Selections.SelectCell(rowOf(table, "Park"), 0);
+                    Click(res, "button_Delete");
+                    Field<TextBox>(res, "textBox_saveExcelFile").Text = xlsx;
+                    Field<CheckBox>(res, "checkBox_ViewExcelFile").Checked = false;
+                    Click(res, "button_ToExcel");
+                    return true;
+                }
+                if (f is Form_InsertModifyDelete d)
+                {
+                    var boxes = Field<List<TextBox>>(d, "_boxes");
+                    if (d.Text == "Modify") boxes[2].Text = "31";   // rowid, NAME, AGE, CITY
+                    Button(d, d.Text).PerformClick();
+                    return false;
+                }
+                return true;
+            }));
+            Assert.Equal(new[] { "Kim", "Park" }, found.OrderBy(s => s));
+            Assert.Equal(new[] { "Kim/31/Seoul", "Lee/41/Busan" }, Rows(db));
+            using (var wb = new XLWorkbook(xlsx))
+            {
+                var ws = wb.Worksheet(1);
+                Assert.Equal("NAME", ws.Cell(1, 2).GetString());
+                Assert.Equal("Kim", ws.Cell(2, 2).GetString());
+                Assert.Equal("31", ws.Cell(2, 3).GetString());
+                Assert.True(ws.Cell(3, 2).IsEmpty());
+            }
+        }
+    }
+}
