@@ -14,7 +14,7 @@ namespace ZenneVel.Tests
     /// </summary>
     internal static class Db001Work
     {
-        public const string Table = "card";
+        public const string TableName = "card";
 
         /// <summary>
         /// A new DB in the program's data folder with the table "card" (NAME, AGE, CITY) and its
@@ -30,10 +30,10 @@ namespace ZenneVel.Tests
                 new fieldObject(1, "AGE", "INTEGER", "", true, "", ""),
                 new fieldObject(2, "CITY", "TEXT", "", true, "", ""),
             };
-            SQLiteComm.makeTable_idcard(file, Table, evneZo.comm._Def_AiXMLDB_Password, fields, false, true);
+            SQLiteComm.makeTable_idcard(file, TableName, evneZo.comm._Def_AiXMLDB_Password, fields, false, true);
             var columns = fields.Select(f => new fieldType(f._idx, f._Key, f._Type, "")).ToList();
             var rows = new List<string[]> { new[] { "Kim", "30", "Seoul" }, new[] { "Lee", "41", "Busan" }, new[] { "Park", "25", "Seoul" } };
-            ToSQLite.insertToDB(file, Table, columns, rows);
+            ToSQLite.insertToDB(file, TableName, columns, rows);
             return file;
         }
 
@@ -55,7 +55,7 @@ namespace ZenneVel.Tests
         {
             var cfg = new mainConfig();
             cfg._defaultWorkDBFileName = in_File;
-            cfg._defaultWorkTableName = Table;
+            cfg._defaultWorkTableName = TableName;
             cfg.SaveConfig();
             var main = new Form_IDCard_Main();
             main.Show();

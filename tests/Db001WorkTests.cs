@@ -75,5 +75,49 @@ namespace ZenneVel.Tests
                 Assert.True(ws.Cell(3, 2).IsEmpty());
             }
         }
+    
+        [Fact]
+        public void DesignForm_AddsAControl_SavesTheSearchFormInDbForm_AndLoadsItAgain()
+        {
+            string db = Make("design14");
+            int designed = 0;
+            var loaded = new List<string>();
+            Ui.Run(() =>
+            {
+                var main = Main(db);
+                Click(main, "formDesign_ToolStripMenuItem");
+                Click(main, "formDesign_ToolStripMenuItem");
+            }, Once(f =>
+            {
+                var canvas = Field<Control>(f, "pnControls");
+                Click(f, "ToolStripMenuItem_search");
+                if (designed == 0)
+                {
+                    // Drop the field NAME from the field list onto the canvas, as a drag does.
+                    var list = Field<ListBox>(f, "listBox_Items");
+                    var name = list.Items.Cast<SydaVia.AiXML.fieldType>().First(t => t._Name == "NAME");
+                    var drop = new DragEventArgs(new DataObject(name), 0, canvas.PointToScreen(new System.Drawing.Point(300, 200)).X,
+                        canvas.PointToScreen(new System.Drawing.Point(300, 200)).Y, DragDropEffects.Copy, DragDropEffects.Copy);
+                    typeof(Form_QueryForm_Design).GetMethod("pnControls_DragDrop", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(f, new object[] { canvas, drop });
+                    designed = designControls(canvas).Count;
+                    Click(f, "tool_SaveForm");
+                }
+                else loaded = designControls(canvas).Select(c => ((SydaVia.AiXML.Interface_ValueComm_DesignForm)c).getDbFieldName()).ToList();
+                return true;
+            }));
+            // Three labels and three boxes made from the table's fields, and the dropped box; each
+            // box is bound to its field.
+            Assert.Equal(7, designed);
+            Assert.Equal(new[] { "AGE", "CITY", "NAME", "NAME" }, loaded.Where(n => n != "").OrderBy(n => n));
+            Assert.Equal(7, loaded.Count);
+            Assert.Contains("Save Design form data ...... OK!", Ui.Messages);
+            Assert.Null(DesignComm.Load_FormXML_DB(db, TableName, evneZo.comm._Def_DesignForm_DB_ActionDB_ADD));
+        }
+
+        private static List<Control> designControls(Control in_Canvas)
+        {
+            return in_Canvas.Controls.Cast<Control>().Where(c => c is SydaVia.AiXML.Interface_ValueComm_DesignForm).ToList();
+        }
     }
 }

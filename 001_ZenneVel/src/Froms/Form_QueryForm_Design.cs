@@ -843,11 +843,14 @@ namespace ZenneVel.Froms
                 if (in_Columnlist[i]._Type == "DATETIME")
                 {
                     DateTimePicker dtp = (DateTimePicker)ToolitemComm.new_DateTimePicker(new System.Drawing.Point(_xx, _yy), controlItemEvents_Comm);
+                    ((ZenneVel.MyUserControl.DateTimePicker_Control)dtp).zDbFieldName = in_Columnlist[i]._Name;
                     pnControls.Controls.Add(dtp);
                 }
                 else
                 {
                     TextBox textbox = (TextBox)ToolitemComm.new_TextBox(new System.Drawing.Point(_xx, _yy), controlItemEvents_Comm);
+                    // Bound to its field, as a field dropped from the list is, so the default form reads and writes the record.
+                    ((ZenneVel.MyUserControl.TextBox_Control)textbox).zDbFieldName = in_Columnlist[i]._Name;
                     pnControls.Controls.Add(textbox);
                 }
             }
