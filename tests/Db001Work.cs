@@ -87,18 +87,26 @@ namespace ZenneVel.Tests
         }
 
         /// <summary>
-        /// Answers each dialog once, from the dialog's own message loop rather than from Ui's timer,
-        /// so a dialog that opens another one while it is answered is answered in turn. The handler
-        /// returns true to close the dialog afterwards.
+        /// Ui.Run with each dialog answered once by in_Handler, from the dialog's own message loop
+        /// rather than from Ui's timer, so a dialog that opens another one while it is answered is
+        /// answered in turn. The handler returns true to close the dialog afterwards; a handler
+        /// that fails closes its dialog and fails the run.
         /// </summary>
-        public static Func<Form, bool> Once(Func<Form, bool> in_Handler)
+        public static void Run(Action in_Body, Func<Form, bool> in_Handler)
         {
+            Exception error = null;
             var seen = new HashSet<Form>();
-            return f =>
+            Ui.Run(() => { in_Body(); if (error != null) throw error; }, f =>
             {
-                if (seen.Add(f)) f.BeginInvoke(new Action(() => { if (in_Handler(f) && !f.IsDisposed) f.Close(); }));
+                if (seen.Add(f)) f.BeginInvoke(new Action(() =>
+                {
+                    bool close = true;
+                    try { close = in_Handler(f); }
+                    catch (Exception ex) { error = error ?? ex; }
+                    if (close && !f.IsDisposed) f.Close();
+                }));
                 return false;
-            };
+            });
         }
     }
 }

@@ -27,11 +27,11 @@ namespace ZenneVel.Tests
             string db = Make("search8");
             string xlsx = Path.Combine(Ui.TempDir(), "found.xlsx");
             var found = new List<string>();
-            Ui.Run(() =>
+            Run(() =>
             {
                 var main = Main(db);
                 Click(main, "searchDirectList_ToolStripMenuItem");
-            }, Once(f =>
+            }, f =>
             {
                 if (f is Form_DB_Search_ListView)
                 {
@@ -63,7 +63,7 @@ namespace ZenneVel.Tests
                     return false;
                 }
                 return true;
-            }));
+            });
             Assert.Equal(new[] { "Kim", "Park" }, found.OrderBy(s => s));
             Assert.Equal(new[] { "Kim/31/Seoul", "Lee/41/Busan" }, Rows(db));
             using (var wb = new XLWorkbook(xlsx))
@@ -82,12 +82,12 @@ namespace ZenneVel.Tests
             string db = Make("design14");
             int designed = 0;
             var loaded = new List<string>();
-            Ui.Run(() =>
+            Run(() =>
             {
                 var main = Main(db);
                 Click(main, "formDesign_ToolStripMenuItem");
                 Click(main, "formDesign_ToolStripMenuItem");
-            }, Once(f =>
+            }, f =>
             {
                 var canvas = Field<Control>(f, "pnControls");
                 Click(f, "ToolStripMenuItem_search");
@@ -105,7 +105,7 @@ namespace ZenneVel.Tests
                 }
                 else loaded = designControls(canvas).Select(c => ((SydaVia.AiXML.Interface_ValueComm_DesignForm)c).getDbFieldName()).ToList();
                 return true;
-            }));
+            });
             // Three labels and three boxes made from the table's fields, and the dropped box; each
             // box is bound to its field.
             Assert.Equal(7, designed);
@@ -113,6 +113,66 @@ namespace ZenneVel.Tests
             Assert.Equal(7, loaded.Count);
             Assert.Contains("Save Design form data ...... OK!", Ui.Messages);
             Assert.Null(DesignComm.Load_FormXML_DB(db, TableName, evneZo.comm._Def_DesignForm_DB_ActionDB_ADD));
+        }
+
+        [Fact]
+        public void DesignedSearch_FindsTheRow_AndTheDesignedEditFormModifiesIt()
+        {
+            string db = Make("search9");
+            var found = new List<string>();
+            Run(() =>
+            {
+                var main = Main(db);
+                Click(main, "formDesign_ToolStripMenuItem");
+                Click(main, "button_Search");
+            }, f =>
+            {
+                if (f is Form_QueryForm_Design)
+                {
+                    Click(f, "ToolStripMenuItem_search");
+                    Click(f, "tool_SaveForm");
+                    Click(f, "ToolStripMenuItem_edit");
+                    Click(f, "tool_SaveForm");
+                    return true;
+                }
+                if (f is Form_Search_Main)
+                {
+                    Click(f, "button_Add_Direct_Form");
+                    return true;
+                }
+                if (f is Form_DB_Search_Form)
+                {
+                    box(Field<Panel>(f, "panel_Form"), "NAME").Text = "Lee";
+                    Button(f, "Search").PerformClick();
+                    return true;
+                }
+                if (f is Form_Search_Result res)
+                {
+                    var table = Field<Table>(res, "table_Search");
+                    for (int i = 0; i < table.TableModel.Rows.Count; i++) found.Add(table.TableModel.Rows[i].Cells[1].Text);
+                    table.TableModel.Selections.SelectCell(0, 0);
+                    Click(res, "button_Modify");
+                    return true;
+                }
+                if (f is Form_DB_InsertModify_Form edit)
+                {
+                    var panel = Field<Panel>(edit, "panel_Form");
+                    Assert.Equal("41", box(panel, "AGE").Text);
+                    box(panel, "AGE").Text = "42";
+                    Click(edit, "button_OK");
+                    return false;
+                }
+                return true;
+            });
+            Assert.Equal(new[] { "Lee" }, found);
+            Assert.Equal(new[] { "Kim/30/Seoul", "Lee/42/Busan", "Park/25/Seoul" }, Rows(db));
+            Assert.Contains("process OK!", Ui.Messages);
+        }
+
+        /// <summary>The designed text box bound to the field.</summary>
+        private static Control box(Control in_Panel, string in_Field)
+        {
+            return in_Panel.Controls.OfType<ZenneVel.MyUserControl.TextBox_Control>().First(t => t.getDbFieldName() == in_Field);
         }
 
         private static List<Control> designControls(Control in_Canvas)

@@ -154,11 +154,11 @@ namespace ZenneVel.Froms
 
             action_configData.setData(in_Data, _mode);
 
-            // When the caller's config carries no rowid, it is taken from that config's selected
-            // items.
-            if (_config._rowID.Length < 1)
+            // The designed controls carry no rowid, so the row is the caller's: its _rowID, or the
+            // rowid among its selected items.
+            if (action_configData._rowID.Length < 1)
             {
-                action_configData._rowID = _config.getRowidFromSelectItems();
+                action_configData._rowID = _config._rowID.Length > 0 ? _config._rowID : _config.getRowidFromSelectItems();
             }
 
             action_configData.DataBaseFileNameFull = textBox_DB_Name.Text;
