@@ -169,6 +169,79 @@ namespace ZenneVel.Tests
             Assert.Contains("process OK!", Ui.Messages);
         }
 
+        [Fact]
+        public void Backup_ThenRestore_BringsTheBackedUpRowsBack()
+        {
+            string db = Make("backup10");
+            Run(() =>
+            {
+                var main = Main(db);
+                Click(main, "button_Backup");
+                SydaVia.AiXML.SQLiteComm.deletedRow(SydaVia.AiXML.SQLiteComm.openDB(db, evneZo.comm._Def_AiXMLDB_Password), TableName, "1");
+                Assert.Equal(2, Rows(db).Count);
+                Ui.Answer = DialogResult.Yes;   // the restore replaces the DB file
+                Click(main, "dBRestore_ToolStripMenuItem");
+            }, f =>
+            {
+                var files = Field<ListView>(f, "listView_Files");
+                files.Items.Cast<ListViewItem>().First(i => ((FileInfo)i.Tag).Name.StartsWith(Path.GetFileName(db))).Selected = true;
+                if (f is Form_DB_Backup) Click(f, "button_Backup");
+                else
+                {
+                    Field<TextBox>(f, "textBox_DB_FileName").Text = db;
+                    Click(f, "button_restore");
+                }
+                return true;
+            });
+            Assert.Contains("DB Backup OK", Ui.Messages);
+            Assert.Contains(" Restore DB OK", Ui.Messages);
+            Assert.Equal(new[] { "Kim/30/Seoul", "Lee/41/Busan", "Park/25/Seoul" }, Rows(db));
+        }
+
+        [Fact]
+        public void ChangePassword_TheDbThenOpensWithTheNewPasswordOnly()
+        {
+            string db = Make("password12");
+            Run(() => Click(Main(db), "dBPasswordChange_ToolStripMenuItem"), f =>
+            {
+                Field<TextBox>(f, "textBox_CurrentPassword").Text = evneZo.comm._Def_AiXMLDB_Password;
+                Field<TextBox>(f, "textBox_Password").Text = "n3w-pass";
+                Field<TextBox>(f, "textBox_ConfirmPassword").Text = "n3w-pass";
+                Click(f, "button_Ok");
+                return false;
+            });
+            Assert.Contains("change password OK.", Ui.Messages);
+            Assert.True(SydaVia.AiXML.SQLiteComm.checkPassword(db, "n3w-pass"));
+            Assert.False(SydaVia.AiXML.SQLiteComm.checkPassword(db, evneZo.comm._Def_AiXMLDB_Password));
+            Assert.Equal(3, Rows(db, "n3w-pass").Count);
+        }
+
+        [Fact]
+        public void ColumnRoles_SavedInTheInformationTable_AreReadBack()
+        {
+            string db = Make("roles13");
+            Run(() =>
+            {
+                var main = Main(db);
+                Click(main, "button_Management");
+            }, f =>
+            {
+                if (f is Form_Tools) { Click(f, "button_AdditionalInformation"); return true; }
+                var tables = Field<ComboBox>(f, "comboBox_DB_Table");
+                tables.SelectedIndex = tables.FindStringExact(TableName);
+                var aixml = Field<ComboBox>(f, "comboBox_aixml_file");
+                aixml.SelectedIndex = aixml.FindStringExact("NAME");
+                var front = Field<ComboBox>(f, "comboBox_front_back");
+                front.SelectedIndex = front.FindStringExact("CITY");
+                Click(f, "button_OK");
+                return false;
+            });
+            var info = new SydaVia.AiXML.AdditionalInformation_Config(false);
+            info.readFromDB(db, TableName);
+            Assert.Equal("NAME", info._aixml_file);
+            Assert.Equal("CITY", info._front_back);
+        }
+
         /// <summary>The designed text box bound to the field.</summary>
         private static Control box(Control in_Panel, string in_Field)
         {

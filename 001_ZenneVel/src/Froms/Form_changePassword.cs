@@ -102,9 +102,8 @@ namespace ZenneVel.Froms
         {
             // The shared connection is closed first, even when the checks below then fail.
             SQLiteComm.closeDB(_config.Connection);
-            // This checks the file held in _config, not the text box. The box reaches _config only
-            // through SaveConfig below.
-            if (SQLiteComm.checkPassword(_config.DataBaseFileNameFull, textBox_CurrentPassword.Text) == false)
+            // This checks the file named in the box, the one changed below.
+            if (SQLiteComm.checkPassword(textBox_DB_FileName.Text, textBox_CurrentPassword.Text) == false)
             {
                 MessageBox.Show("Password is incorrect Please re - enter your password");
                 return;
