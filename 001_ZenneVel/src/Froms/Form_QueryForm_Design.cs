@@ -169,11 +169,12 @@ namespace ZenneVel.Froms
             textBox_DB_Name.Text = _mCfg._defaultWorkDBFileName;
             textBox_Table_Name.Text = _mCfg._defaultWorkTableName;
 
-            // The user is told when either name is empty, but processing continues.
-            // init_listBox_Items then returns early with the same message.
+            // The user is told when either name is empty; the field lists then wait for a DB
+            // chosen with the select button (an empty DB name cannot be opened).
             if (textBox_DB_Name.Text == "" || textBox_Table_Name.Text == "")
             {
                 MessageBox.Show("Please select a database");
+                return;
             }
 
             DesignComm.DbFieldConverter_initFetField(textBox_DB_Name.Text, textBox_Table_Name.Text);

@@ -1,0 +1,124 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ZenneVel.Froms;
+using Xunit;
+using static ZenneVel.Tests.Db001Work;
+
+namespace ZenneVel.Tests
+{
+    /// <summary>The hubs reach their dialogs; the DB work dialogs refuse bad input.</summary>
+    public class Db001WorkChecksTests
+    {
+        [Fact]
+        public void Hubs_EachButtonOpensItsDialog()
+        {
+            string db = Make("hubs15");
+            var opened = new List<string>();
+            var hubs = new Dictionary<string, string[]>
+            {
+                { "Form_Add_Main", new[] { "button_add_Excel", "button_add_CSV", "button_Add_XML", "button_Add_AiXML", "button_Add_Direct_ListView", "button_Add_Direct_Form" } },
+                { "Form_Search_Main", new[] { "button_Add_Direct_ListView", "button_Add_Direct_Form" } },
+                { "Form_Tools", new[] { "button_DB_Restore", "button_changePassword", "button1", "button_AdditionalInformation" } },
+            };
+            Run(() =>
+            {
+                var main = Main(db);
+                Click(main, "button_Registration");
+                Click(main, "button_Search");
+                Click(main, "button_Management");
+            }, f =>
+            {
+                string[] buttons;
+                if (hubs.TryGetValue(f.GetType().Name, out buttons))
+                    foreach (string b in buttons) Click(f, b);
+                else opened.Add(f.GetType().Name);
+                return true;
+            });
+            Assert.Equal(new[] { "Form_Select_Excel", "Form_Select_CSV", "Form_Select_XML", "Form_Select_AiXML", "Form_DB_Insert_ListView", "Form_DB_InsertModify_Form",
+                "Form_DB_Search_ListView", "Form_DB_Search_Form",
+                "Form_DB_Restore", "Form_changePassword", "Form_QueryForm_Design", "Form_DB_AdditionalInformation" }, opened);
+        }
+
+        [Fact]
+        public void SearchHub_WithoutADbName_OpensNoSearch()
+        {
+            Run(() => Click(Main(""), "button_Search"), f =>
+            {
+                if (!(f is Form_Search_Main)) return true;
+                Field<TextBox>(f, "textBox_DB_Name").Text = " ";
+                Click(f, "button_Add_Direct_ListView");
+                Click(f, "button_Add_Direct_Form");
+                return true;
+            });
+            Assert.Equal(new[] { "Enter DB name and table name", "Enter DB name and table name" }, Ui.Messages);
+        }
+
+        [Fact]
+        public void ChangePassword_RefusesAWrongCurrentPasswordAndADifferentConfirmation()
+        {
+            string db = Make("password12c");
+            Run(() => Click(Main(db), "dBPasswordChange_ToolStripMenuItem"), f =>
+            {
+                var current = Field<TextBox>(f, "textBox_CurrentPassword");
+                Field<TextBox>(f, "textBox_Password").Text = "n3w-pass";
+                Field<TextBox>(f, "textBox_ConfirmPassword").Text = "n3w-pass";
+                current.Text = "wrong";
+                Click(f, "button_Ok");
+                current.Text = evneZo.comm._Def_AiXMLDB_Password;
+                Field<TextBox>(f, "textBox_ConfirmPassword").Text = "other";
+                Click(f, "button_Ok");
+                return true;
+            });
+            Assert.Contains("Password is incorrect Please re - enter your password", Ui.Messages);
+            Assert.Contains("Please enter your password again, the password you entered is different.", Ui.Messages);
+            Assert.DoesNotContain("change password OK.", Ui.Messages);
+            Assert.True(SydaVia.AiXML.SQLiteComm.checkPassword(db, evneZo.comm._Def_AiXMLDB_Password));
+        }
+
+        [Fact]
+        public void Restore_WithoutABackupOrATarget_IsRefused()
+        {
+            string db = Make("restore11c");
+            string backup = Path.Combine(new SydaVia.AiXML.mainConfig()._DB_Backup, Path.GetFileName(db) + "_copy");
+            File.Copy(db, backup);
+            Run(() => Click(Main(db), "dBRestore_ToolStripMenuItem"), f =>
+            {
+                Click(f, "button_restore");
+                var files = Field<ListView>(f, "listView_Files");
+                files.Items.Cast<ListViewItem>().First(i => ((FileInfo)i.Tag).Name == Path.GetFileName(backup)).Selected = true;
+                Field<TextBox>(f, "textBox_DB_FileName").Text = "";
+                Click(f, "button_restore");
+                return true;
+            });
+            Assert.Equal(new[] { "Select DB Not found!", "Check Restore DB File" }, Ui.Messages);
+        }
+
+        [Fact]
+        public void Design_And_Export_WithoutTheirNames_AreRefused()
+        {
+            string db = Make("checks14");
+            Run(() =>
+            {
+                var main = Main("");
+                Click(main, "formDesign_ToolStripMenuItem");
+                Field<TextBox>(main, "textBox_DB_Name").Text = db;
+                Field<TextBox>(main, "textBox_Table_Name").Text = TableName;
+                Click(main, "searchDirectList_ToolStripMenuItem");
+            }, f =>
+            {
+                if (f is Form_QueryForm_Design) Click(f, "ToolStripMenuItem_search");
+                else if (f is Form_DB_Search_ListView) Button(f, "Search").PerformClick();
+                else if (f is Form_Search_Result)
+                {
+                    Field<TextBox>(f, "textBox_saveExcelFile").Text = " ";
+                    Click(f, "button_ToExcel");
+                }
+                return true;
+            });
+            Assert.Contains("Please select a database", Ui.Messages);
+            Assert.Contains("Select the Excel file to save", Ui.Messages);
+        }
+    }
+}
