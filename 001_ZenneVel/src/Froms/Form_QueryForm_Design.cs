@@ -169,11 +169,12 @@ namespace ZenneVel.Froms
             textBox_DB_Name.Text = _mCfg._defaultWorkDBFileName;
             textBox_Table_Name.Text = _mCfg._defaultWorkTableName;
 
-            // The user is told when either name is empty, but processing continues.
-            // init_listBox_Items then returns early with the same message.
+            // The user is told when either name is empty; the field lists then wait for a DB
+            // chosen with the select button (an empty DB name cannot be opened).
             if (textBox_DB_Name.Text == "" || textBox_Table_Name.Text == "")
             {
                 MessageBox.Show("Please select a database");
+                return;
             }
 
             DesignComm.DbFieldConverter_initFetField(textBox_DB_Name.Text, textBox_Table_Name.Text);
@@ -843,11 +844,14 @@ namespace ZenneVel.Froms
                 if (in_Columnlist[i]._Type == "DATETIME")
                 {
                     DateTimePicker dtp = (DateTimePicker)ToolitemComm.new_DateTimePicker(new System.Drawing.Point(_xx, _yy), controlItemEvents_Comm);
+                    ((ZenneVel.MyUserControl.DateTimePicker_Control)dtp).zDbFieldName = in_Columnlist[i]._Name;
                     pnControls.Controls.Add(dtp);
                 }
                 else
                 {
                     TextBox textbox = (TextBox)ToolitemComm.new_TextBox(new System.Drawing.Point(_xx, _yy), controlItemEvents_Comm);
+                    // Bound to its field, as a field dropped from the list is, so the default form reads and writes the record.
+                    ((ZenneVel.MyUserControl.TextBox_Control)textbox).zDbFieldName = in_Columnlist[i]._Name;
                     pnControls.Controls.Add(textbox);
                 }
             }
