@@ -388,8 +388,8 @@ namespace SydaVia.AiXML
             }
 
             // Emptiness is judged from the first cell of the first row only; other cells are not
-            // checked.
-            if (in_dataList[0,0] == null)
+            // checked. Convert.ToString gives "" for an empty cell, not null.
+            if (string.IsNullOrEmpty(in_dataList[0,0]))
             {
                 return true;
             }

@@ -476,10 +476,6 @@ namespace SydaVia.Forms
                 _dCfg._Worksheet_design_name = comboBox_DesignSheet.SelectedItem.ToString();
             }
 
-            if (comboBox_output.SelectedItem != null)
-            {
-                _dCfg.setOutputType(comboBox_output.SelectedItem.ToString());
-            }
             if (_dCfg._outputType == DesignPrint_Config._Def_Output_Type_Print)
             {
                 comboBox_output.SelectedIndex = 0;
@@ -1252,8 +1248,11 @@ namespace SydaVia.Forms
                 // content stays on screen; on success it is only hidden.
                 if (failed)
                 {
-                    f1.Hide();
+                    // Under Mono, setting TopLevel on a hidden form shows it again, so it comes before Hide.
                     f1.TopLevel = true;
+                    f1.Hide();
+                    // Mono leaves a form shown before and now shown modally disabled; its first paint enables it.
+                    f1.Paint += (ps, pa) => f1.Enabled = true;
                     f1.ShowDialog();
                 }
                 else

@@ -302,19 +302,23 @@ namespace SydaVia.Forms
 
             // Forces a collection before and after the export so unreferenced Interop wrappers are
             // released.
+            // Mono leaves a form shown before and then shown modally disabled; its paint enables it.
+            newForm.Paint += (ps, pa) => newForm.Enabled = true;
             System.GC.Collect();
             if (toXML_Pro.toLayout(ws, file_path, _config, newForm) == true)
             {
                 // ShowDialog throws on a form that is already visible, so it is hidden first and
                 // then shown again as a modal top-level form.
-                newForm.Hide();
+                // Under Mono, setting TopLevel on a hidden form shows it again, so it comes before Hide.
                 newForm.TopLevel = true;
+                newForm.Hide();
                 newForm.ShowDialog();
             }
             else
             {
-                newForm.Hide();
+                // Under Mono, setting TopLevel on a hidden form shows it again, so it comes before Hide.
                 newForm.TopLevel = true;
+                newForm.Hide();
                 newForm.ShowDialog();
             }
             System.GC.Collect();
