@@ -41,5 +41,33 @@ namespace ZenneVel.Tests
             Assert.True(Directory.Exists(cfg._DB_Backup));
             Assert.True(Directory.Exists(cfg._DB_Library));
         }
+
+        [Fact]
+        public void LicenseKey_FromTheSettings_IsRefusedOffline_AndNoKeyIsStored()
+        {
+            bool shown = false;
+            Ui.Run(() =>
+            {
+                var form = new Form_Main_Config();
+                form.Show();
+                ((Button)form.Controls.Find("button_registerKey", true)[0]).PerformClick();
+            }, dialog =>
+            {
+                if (!(dialog is evneZo.License.Form_license) || shown) return false;
+                shown = true;
+                dialog.Controls.Find("textBox_Key", true)[0].Text = "KEY-1234";
+                dialog.Controls.Find("textBox_UserName", true)[0].Text = "tester";
+                // Posted, so the refusal's message box opens outside the timer's tick.
+                dialog.BeginInvoke((System.Action)(() =>
+                {
+                    ((Button)dialog.Controls.Find("button_Register", true)[0]).PerformClick();
+                    dialog.Close();
+                }));
+                return false;
+            });
+            Assert.True(shown);
+            Assert.Contains("The license could not be registered.", Ui.Messages);
+            Assert.False(evneZo.License.license.isLicense());
+        }
     }
 }

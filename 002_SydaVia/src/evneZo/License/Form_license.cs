@@ -10,11 +10,11 @@ namespace evneZo.License
     /// </summary>
     public class Form_license : Form
     {
-        private TextBox textBox_Key = new TextBox();
-        private TextBox textBox_UserName = new TextBox();
+        private TextBox textBox_Key = new TextBox { Name = "textBox_Key" };
+        private TextBox textBox_UserName = new TextBox { Name = "textBox_UserName" };
         private Label label_Info = new Label();
-        private Button button_Register = new Button();
-        private Button button_Unregister = new Button();
+        private Button button_Register = new Button { Name = "button_Register" };
+        private Button button_Unregister = new Button { Name = "button_Unregister" };
         private Button button_Close = new Button();
 
         public Form_license()
@@ -44,7 +44,9 @@ namespace evneZo.License
 
         private void showLicenseInfo()
         {
-            licenseInfo info = license.getLicenseInfo();
+            licenseInfo info = null;
+            // getLicenseInfo reads the processor id, which fails where the system has no WMI.
+            try { info = license.getLicenseInfo(); } catch { }
             if (info == null)
             {
                 label_Info.Text = "";
@@ -56,9 +58,22 @@ namespace evneZo.License
                 + "\r\nPeriod: " + info._server_startDate + " ~ " + info._server_endDate;
         }
 
+        /// <summary>Runs a licence server call with the key and name; a failure to reach it counts as refused.</summary>
+        private bool tryLicense(Func<string, string, bool> in_call)
+        {
+            try
+            {
+                return in_call(textBox_Key.Text.Trim(), textBox_UserName.Text.Trim());
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
         private void button_Register_Click(object sender, EventArgs e)
         {
-            if (license.registerLicense(textBox_Key.Text.Trim(), textBox_UserName.Text.Trim()))
+            if (tryLicense(license.registerLicense))
                 MessageBox.Show("The license is registered.", "License");
             else
                 MessageBox.Show("The license could not be registered.", "License");
@@ -67,7 +82,7 @@ namespace evneZo.License
 
         private void button_Unregister_Click(object sender, EventArgs e)
         {
-            if (license.UnregisterLicense(textBox_Key.Text.Trim(), textBox_UserName.Text.Trim()))
+            if (tryLicense(license.UnregisterLicense))
                 MessageBox.Show("The license is unregistered.", "License");
             else
                 MessageBox.Show("The license could not be unregistered.", "License");
