@@ -328,10 +328,9 @@ namespace ZenneVel.Froms
             SQLiteComm.closeDB(_config.Connection);
 
             // Exceptions from MakeDB are not caught here. They reach the button handler, and the
-            // done message is then not shown.
-            _ToSQLite.MakeDB(_config);
-
-            MessageBox.Show(this, "make DB Done");
+            // done message is then not shown; nor is it when MakeDB refuses or fails.
+            if (_ToSQLite.MakeDB(_config))
+                MessageBox.Show(this, "make DB Done");
         }
 
         private void button_ExcelDir_Click(object sender, System.EventArgs e)

@@ -629,9 +629,12 @@ namespace evneZo.License {
             // none gives "". The server matches this exact string, so the format must not change.
             string procID = "";
             ManagementObjectSearcher mos = new ManagementObjectSearcher("select * from win32_processor");
-            foreach (ManagementObject mo in mos.Get()) {
-                procID += mo["ProcessorID"] + ":";
-            }
+            // Where WMI is missing (Mono), Get throws: no processor is listed, as with none found.
+            try {
+                foreach (ManagementObject mo in mos.Get()) {
+                    procID += mo["ProcessorID"] + ":";
+                }
+            } catch (NotImplementedException) { }
             return procID;
         }
 
