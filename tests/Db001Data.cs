@@ -81,6 +81,13 @@ namespace ZenneVel.Tests
             return f => { foreach (var a in in_Answers) a(f); return false; };
         }
 
+        /// <summary>Types the text into the box and presses Enter there.</summary>
+        public static void TypeEnter(TextBox in_Box, string in_Text)
+        {
+            in_Box.Text = in_Text;
+            typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(in_Box, new object[] { new KeyEventArgs(Keys.Return) });
+        }
+
         public static void MenuClick(Form in_Form, string in_Item)
         {
             ((ToolStripMenuItem)in_Form.GetType().GetField(in_Item, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(in_Form)).PerformClick();
