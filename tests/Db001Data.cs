@@ -19,17 +19,20 @@ namespace ZenneVel.Tests
             return file;
         }
 
-        /// <summary>An ID card DB with TEXT columns and no rows, made as the create dialog makes it.</summary>
+        /// <summary>An ID card DB with TEXT columns and no rows, made as the create dialog makes it (call outside Ui.Run).</summary>
         public static string MakeDb(string in_Dir, string in_Table, params string[] in_Columns)
         {
             var cfg = new ToSQLite_Config
             {
                 DataBaseFileNameFull = Path.Combine(in_Dir, "db_" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".db"),
                 TABLE_name = in_Table,
+                _IncludeMaterials = false, // the config starts from the create dialog's saved state
             };
             foreach (string c in in_Columns)
                 cfg.ExcelColumns.Add(new fieldObject(-1, c, "TEXT", evneZo.comm._Def_DB_FieldDataType_TEXT, true, "", ""));
-            if (!new ToSQLite().MakeDB(cfg)) throw new Exception("MakeDB failed");
+            bool made = false;
+            Ui.Run(() => made = new ToSQLite().MakeDB(cfg));
+            if (!made) throw new Exception("MakeDB failed: " + string.Join(" / ", Ui.Messages));
             return cfg.DataBaseFileNameFull;
         }
 

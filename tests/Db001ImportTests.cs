@@ -74,6 +74,7 @@ namespace ZenneVel.Tests
                 MenuClick(main, "addXML_ToolStripMenuItem");
                 MenuClick(main, "addAiXML_ToolStripMenuItem");
                 Find<Button>(main, "button_Registration").PerformClick();
+                main.Close();
             }, All(
                 On<Form_Select_CSV>(f => { TypeEnter(Find<TextBox>(f, "textBox_DB_Name"), csv); Find<Button>(f, "button_OK").PerformClick(); }),
                 On<Form_Select_XML>(f => { TypeEnter(Find<TextBox>(f, "textBox_DB_Name"), xml); Find<Button>(f, "button_OK").PerformClick(); }),
@@ -100,7 +101,7 @@ namespace ZenneVel.Tests
             string dir = Ui.TempDir();
             string db = MakeDb(dir, "people", "name", "code");
             string csv = Csv(dir, "p.csv", "name,code", "Kim,A1");
-            Ui.Run(() => MenuClick(mainOn(db, "nosuch"), "addCSV_ToolStripMenuItem"),
+            Ui.Run(() => { var main = mainOn(db, "nosuch"); MenuClick(main, "addCSV_ToolStripMenuItem"); main.Close(); },
                 On<Form_Select_CSV>(f => { TypeEnter(Find<TextBox>(f, "textBox_DB_Name"), csv); Find<Button>(f, "button_OK").PerformClick(); }));
             Assert.Contains("Table not found : nosuch", Ui.Messages);
             Assert.Empty(Rows(db, "select * from people"));

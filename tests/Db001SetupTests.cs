@@ -17,12 +17,14 @@ namespace ZenneVel.Tests
             evneZo.comm.makeDefaultFolder_DB();
             string db = MakeDb(evneZo.comm.getFolder(evneZo.comm._Def_getFolder_DB_Data), "people", "name", "code");
             string picked = null;
-            Form_IDCard_Main main = null;
+            string[] boxes = null;
             Ui.Run(() =>
             {
-                main = new Form_IDCard_Main();
+                var main = new Form_IDCard_Main();
                 main.Show();
                 Find<Button>(main, "button_selectDB").PerformClick();
+                boxes = new[] { Find<TextBox>(main, "textBox_DB_Name").Text, Find<TextBox>(main, "textBox_Table_Name").Text };
+                main.Close();
             }, On<Form_Select_DB>(f =>
             {
                 var files = Find<XPTable.Models.Table>(f, "table_DB_Files");
@@ -34,8 +36,7 @@ namespace ZenneVel.Tests
                 tables.SelectedItem = "people";
                 Find<Button>(f, "button_OK").PerformClick();
             }));
-            Assert.Equal(picked, main.Controls.Find("textBox_DB_Name", true)[0].Text);
-            Assert.Equal("people", main.Controls.Find("textBox_Table_Name", true)[0].Text);
+            Assert.Equal(new[] { picked, "people" }, boxes);
             var cfg = new mainConfig();
             Assert.Equal(picked, cfg._defaultWorkDBFileName);
             Assert.Equal("people", cfg._defaultWorkTableName);
@@ -49,6 +50,7 @@ namespace ZenneVel.Tests
                 var main = new Form_IDCard_Main();
                 main.Show();
                 MenuClick(main, "create_DBToolStripMenuItem");
+                main.Close();
             }, On<Form_DB_Create>(f =>
             {
                 Find<ComboBox>(f, "comboBox_DataFileType").SelectedItem = evneZo.comm._Def_DataType_CSV;
@@ -111,6 +113,7 @@ namespace ZenneVel.Tests
                 var main = new Form_IDCard_Main();
                 main.Show();
                 MenuClick(main, "config_ToolStripMenuItem");
+                main.Close();
             }, On<Form_IDCard_Config>(f =>
             {
                 Find<TextBox>(f, "textBox_DBPath").Text = Path.Combine(dir, "data");
@@ -133,6 +136,7 @@ namespace ZenneVel.Tests
                 var main = new Form_IDCard_Main();
                 main.Show();
                 MenuClick(main, "config_ToolStripMenuItem");
+                main.Close();
             }, All(
                 On<Form_IDCard_Config>(f =>
                 {
@@ -160,6 +164,7 @@ namespace ZenneVel.Tests
                 var main = new Form_IDCard_Main();
                 main.Show();
                 MenuClick(main, "aboutUS_ToolStripMenuItem");
+                main.Close();
             }, On<Form_about>(f => texts = f.Controls.OfType<Label>().Select(l => l.Text).ToArray()));
             string version = typeof(Form_IDCard_Main).Assembly.GetName().Version.ToString();
             Assert.Equal(version, evneZo.License.license.getAssemblyVersion());
