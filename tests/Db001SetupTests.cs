@@ -43,7 +43,7 @@ namespace ZenneVel.Tests
         }
     
         /// <summary>Home > Create DB, walking the dialog's pages with a CSV source and its rows.</summary>
-        private static void createDb(string in_Source, string in_Db, string in_Table, bool in_CheckFields)
+        private static void createDb(string in_Source, string in_Db, string in_Table, bool in_CheckFields, string in_Type = "CSV")
         {
             Ui.Run(() =>
             {
@@ -53,7 +53,7 @@ namespace ZenneVel.Tests
                 main.Close();
             }, On<Form_DB_Create>(f =>
             {
-                Find<ComboBox>(f, "comboBox_DataFileType").SelectedItem = evneZo.comm._Def_DataType_CSV;
+                Find<ComboBox>(f, "comboBox_DataFileType").SelectedItem = in_Type;
                 Find<TextBox>(f, "textBox_ExcelFileName").Text = in_Source;
                 Find<Button>(f, "button_GetSheet").PerformClick();
                 if (in_CheckFields) Find<Button>(f, "button_selAll").PerformClick();
@@ -88,6 +88,24 @@ namespace ZenneVel.Tests
                 conn.Open();
                 Assert.ThrowsAny<System.Exception>(() => new System.Data.SQLite.SQLiteCommand("select count(*) from sqlite_master", conn).ExecuteScalar());
             }
+        }
+
+        [Fact]
+        public void CreateDB_FromExcel_ReadsTheWorkbookThroughItsSheet()
+        {
+            string dir = Ui.TempDir();
+            var excel = new Microsoft.Office.Interop.Excel.Application();
+            var book = excel.Workbooks.Add();
+            Microsoft.Office.Interop.Excel.Worksheet sheet = book.ActiveSheet;
+            sheet.Cells[1, 1].Value = "name"; sheet.Cells[1, 2].Value = "code";
+            sheet.Cells[2, 1].Value = "Kim"; sheet.Cells[2, 2].Value = "A1";
+            string xlsx = Path.Combine(dir, "staff.xlsx");
+            book.SaveAs(xlsx);
+            string db = Path.Combine(dir, "staff.db");
+            createDb(xlsx, db, "staff", true, evneZo.comm._Def_DataType_Excel);
+
+            Assert.Contains("make DB Done", Ui.Messages);
+            Assert.Equal(new[] { "Kim|A1" }, Rows(db, "select name, code from staff").Select(r => string.Join("|", r)));
         }
 
         [Fact]
