@@ -17,12 +17,14 @@ namespace ZenneVel.Tests
             evneZo.comm.makeDefaultFolder_DB();
             string db = MakeDb(evneZo.comm.getFolder(evneZo.comm._Def_getFolder_DB_Data), "people", "name", "code");
             string picked = null;
-            Form_IDCard_Main main = null;
+            string[] boxes = null;
             Ui.Run(() =>
             {
-                main = new Form_IDCard_Main();
+                var main = new Form_IDCard_Main();
                 main.Show();
                 Find<Button>(main, "button_selectDB").PerformClick();
+                boxes = new[] { Find<TextBox>(main, "textBox_DB_Name").Text, Find<TextBox>(main, "textBox_Table_Name").Text };
+                main.Close();
             }, On<Form_Select_DB>(f =>
             {
                 var files = Find<XPTable.Models.Table>(f, "table_DB_Files");
@@ -34,24 +36,24 @@ namespace ZenneVel.Tests
                 tables.SelectedItem = "people";
                 Find<Button>(f, "button_OK").PerformClick();
             }));
-            Assert.Equal(picked, main.Controls.Find("textBox_DB_Name", true)[0].Text);
-            Assert.Equal("people", main.Controls.Find("textBox_Table_Name", true)[0].Text);
+            Assert.Equal(new[] { picked, "people" }, boxes);
             var cfg = new mainConfig();
             Assert.Equal(picked, cfg._defaultWorkDBFileName);
             Assert.Equal("people", cfg._defaultWorkTableName);
         }
     
         /// <summary>Home > Create DB, walking the dialog's pages with a CSV source and its rows.</summary>
-        private static void createDb(string in_Source, string in_Db, string in_Table, bool in_CheckFields)
+        private static void createDb(string in_Source, string in_Db, string in_Table, bool in_CheckFields, string in_Type = "CSV")
         {
             Ui.Run(() =>
             {
                 var main = new Form_IDCard_Main();
                 main.Show();
                 MenuClick(main, "create_DBToolStripMenuItem");
+                main.Close();
             }, On<Form_DB_Create>(f =>
             {
-                Find<ComboBox>(f, "comboBox_DataFileType").SelectedItem = evneZo.comm._Def_DataType_CSV;
+                Find<ComboBox>(f, "comboBox_DataFileType").SelectedItem = in_Type;
                 Find<TextBox>(f, "textBox_ExcelFileName").Text = in_Source;
                 Find<Button>(f, "button_GetSheet").PerformClick();
                 if (in_CheckFields) Find<Button>(f, "button_selAll").PerformClick();
@@ -89,6 +91,24 @@ namespace ZenneVel.Tests
         }
 
         [Fact]
+        public void CreateDB_FromExcel_ReadsTheWorkbookThroughItsSheet()
+        {
+            string dir = Ui.TempDir();
+            var excel = new Microsoft.Office.Interop.Excel.Application();
+            var book = excel.Workbooks.Add();
+            Microsoft.Office.Interop.Excel.Worksheet sheet = book.ActiveSheet;
+            sheet.Cells[1, 1].Value = "name"; sheet.Cells[1, 2].Value = "code";
+            sheet.Cells[2, 1].Value = "Kim"; sheet.Cells[2, 2].Value = "A1";
+            string xlsx = Path.Combine(dir, "staff.xlsx");
+            book.SaveAs(xlsx);
+            string db = Path.Combine(dir, "staff.db");
+            createDb(xlsx, db, "staff", true, evneZo.comm._Def_DataType_Excel);
+
+            Assert.Contains("make DB Done", Ui.Messages);
+            Assert.Equal(new[] { "Kim|A1" }, Rows(db, "select name, code from staff").Select(r => string.Join("|", r)));
+        }
+
+        [Fact]
         public void CreateDB_WithNoFieldChecked_RefusesAndMakesNoFile()
         {
             string dir = Ui.TempDir();
@@ -111,6 +131,7 @@ namespace ZenneVel.Tests
                 var main = new Form_IDCard_Main();
                 main.Show();
                 MenuClick(main, "config_ToolStripMenuItem");
+                main.Close();
             }, On<Form_IDCard_Config>(f =>
             {
                 Find<TextBox>(f, "textBox_DBPath").Text = Path.Combine(dir, "data");
@@ -133,6 +154,7 @@ namespace ZenneVel.Tests
                 var main = new Form_IDCard_Main();
                 main.Show();
                 MenuClick(main, "config_ToolStripMenuItem");
+                main.Close();
             }, All(
                 On<Form_IDCard_Config>(f =>
                 {
@@ -160,6 +182,7 @@ namespace ZenneVel.Tests
                 var main = new Form_IDCard_Main();
                 main.Show();
                 MenuClick(main, "aboutUS_ToolStripMenuItem");
+                main.Close();
             }, On<Form_about>(f => texts = f.Controls.OfType<Label>().Select(l => l.Text).ToArray()));
             string version = typeof(Form_IDCard_Main).Assembly.GetName().Version.ToString();
             Assert.Equal(version, evneZo.License.license.getAssemblyVersion());

@@ -44,9 +44,7 @@ namespace evneZo.License
 
         private void showLicenseInfo()
         {
-            licenseInfo info = null;
-            // getLicenseInfo reads the processor id, which fails where the system has no WMI.
-            try { info = license.getLicenseInfo(); } catch { }
+            licenseInfo info = license.getLicenseInfo();
             if (info == null)
             {
                 label_Info.Text = "";
@@ -58,22 +56,9 @@ namespace evneZo.License
                 + "\r\nPeriod: " + info._server_startDate + " ~ " + info._server_endDate;
         }
 
-        /// <summary>Runs a licence server call with the key and name; a failure to reach it counts as refused.</summary>
-        private bool tryLicense(Func<string, string, bool> in_call)
-        {
-            try
-            {
-                return in_call(textBox_Key.Text.Trim(), textBox_UserName.Text.Trim());
-            }
-            catch (Exception)
-            {
-                return false;
-            }
-        }
-
         private void button_Register_Click(object sender, EventArgs e)
         {
-            if (tryLicense(license.registerLicense))
+            if (license.registerLicense(textBox_Key.Text.Trim(), textBox_UserName.Text.Trim()))
                 MessageBox.Show("The license is registered.", "License");
             else
                 MessageBox.Show("The license could not be registered.", "License");
@@ -82,7 +67,7 @@ namespace evneZo.License
 
         private void button_Unregister_Click(object sender, EventArgs e)
         {
-            if (tryLicense(license.UnregisterLicense))
+            if (license.UnregisterLicense(textBox_Key.Text.Trim(), textBox_UserName.Text.Trim()))
                 MessageBox.Show("The license is unregistered.", "License");
             else
                 MessageBox.Show("The license could not be unregistered.", "License");
