@@ -12,6 +12,16 @@ namespace ZenneVel.Tests
     /// <summary>Source files and ID card DBs for the 001 DB tests.</summary>
     internal static class Db001Data
     {
+        /// <summary>The main window, shown, with the given DB and table in its boxes.</summary>
+        public static Form_IDCard_Main mainOn(string in_Db, string in_Table)
+        {
+            var main = new Form_IDCard_Main();
+            main.Show();
+            main.Controls.Find("textBox_DB_Name", true)[0].Text = in_Db;
+            main.Controls.Find("textBox_Table_Name", true)[0].Text = in_Table;
+            return main;
+        }
+
         public static string Csv(string in_Dir, string in_Name, params string[] in_Lines)
         {
             string file = Path.Combine(in_Dir, in_Name);

@@ -12,15 +12,6 @@ namespace ZenneVel.Tests
     /// <summary>001 Registration: one record entered in the grid and in the designed input form.</summary>
     public class Db001EntryTests
     {
-        private static Form_IDCard_Main mainOn(string in_Db, string in_Table)
-        {
-            var main = new Form_IDCard_Main();
-            main.Show();
-            main.Controls.Find("textBox_DB_Name", true)[0].Text = in_Db;
-            main.Controls.Find("textBox_Table_Name", true)[0].Text = in_Table;
-            return main;
-        }
-
         [Fact]
         public void DirectList_EntersOneRecordFromTheGrid()
         {

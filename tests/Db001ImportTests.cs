@@ -49,15 +49,6 @@ namespace ZenneVel.Tests
                 "</svg>");
         }
 
-        private static Form_IDCard_Main mainOn(string in_Db, string in_Table)
-        {
-            var main = new Form_IDCard_Main();
-            main.Show();
-            main.Controls.Find("textBox_DB_Name", true)[0].Text = in_Db;
-            main.Controls.Find("textBox_Table_Name", true)[0].Text = in_Table;
-            return main;
-        }
-
         [Fact]
         public void Import_FromEachSourceType_AddsItsRowsToTheWorkingTable()
         {
