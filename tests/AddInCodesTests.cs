@@ -183,23 +183,6 @@ namespace ZenneVel.Tests
         }
 
         [Fact]
-        public void Barcode_WithoutTheKeyColumn_ShowsItsMessage_AndWritesNothing()
-        {
-            string dir = Ui.TempDir();
-            ThisAddIn addIn = null;
-            Ui.Run(() =>
-            {
-                addIn = AddIn.Start(BarcodeRows);
-                var panel = BarcodePanel(addIn, dir, "PNG");
-                Text(panel, "textBox_barcodeKey", "nokey");
-                Click(panel, "Save");
-            });
-            Assert.Contains(Ui.Messages, m => m.StartsWith("데이터 컬럼명이 없습니다"));
-            Assert.Empty(Directory.GetFiles(dir));
-            Assert.True(string.IsNullOrEmpty(Cell(addIn, 2, 3)));
-        }
-
-        [Fact]
         public void QRcode_WritesOneImagePerRow_ThatDecodesToItsKey()
         {
             string dir = Ui.TempDir();
@@ -233,22 +216,25 @@ namespace ZenneVel.Tests
         }
 
         [Fact]
-        public void QRcode_WithoutTheDataColumn_ShowsItsMessage_AndWritesNothing()
+        public void BarcodeAndQRcode_WithoutTheKeyColumn_ShowTheirMessage_AndWriteNothing()
         {
             string dir = Ui.TempDir();
             ThisAddIn addIn = null;
             Ui.Run(() =>
             {
-                addIn = AddIn.Start(new[] { new object[] { "data", "GenQrcode" }, new object[] { "A1", null } });
-                var panel = addIn.Panel<UserControl_QRCodeGenerator>();
-                Text(panel, "textBox_QRcodeKey", "QRcode");
-                Text(panel, "textBox_QRcodeSave", "GenQrcode");
-                Text(panel, "textBox_QRcodePath", dir);
-                Click(panel, "Save");
+                addIn = AddIn.Start(BarcodeRows);
+                var barcode = BarcodePanel(addIn, dir, "PNG");
+                Text(barcode, "textBox_barcodeKey", "nokey");
+                Click(barcode, "Save");
+                var qrcode = addIn.Panel<UserControl_QRCodeGenerator>();
+                Text(qrcode, "textBox_QRcodeKey", "nokey");
+                Text(qrcode, "textBox_QRcodeSave", "GenBarcode");
+                Text(qrcode, "textBox_QRcodePath", dir);
+                Click(qrcode, "Save");
             });
-            Assert.Contains(Ui.Messages, m => m.StartsWith("데이터 컬럼명이 없습니다"));
+            Assert.Equal(2, Ui.Messages.Count(m => m.StartsWith("데이터 컬럼명이 없습니다")));
             Assert.Empty(Directory.GetFiles(dir));
-            Assert.True(string.IsNullOrEmpty(Cell(addIn, 2, 2)));
+            Assert.True(string.IsNullOrEmpty(Cell(addIn, 2, 3)));
         }
 
         [Fact]

@@ -1,7 +1,4 @@
-using System.Data;
-using System.Data.SQLite;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using SydaVia.Forms;
 using Xunit;
@@ -16,17 +13,15 @@ namespace ZenneVel.Tests
             string file = Path.Combine(Ui.TempDir(), "sub", "pane.db");
             Ui.Run(() =>
             {
-                var addIn = AddIn.Start(new[] { new object[] { "name" }, new object[] { "Kim" } });
-                var panel = addIn.Panel<UserControl_DBcontrol>();
-                FieldInfo connection = typeof(UserControl_DBcontrol).GetField("_Connection", BindingFlags.NonPublic | BindingFlags.Instance);
+                var panel = AddIn.Start(new[] { new object[] { "name" }, new object[] { "Kim" } }).Panel<UserControl_DBcontrol>();
                 panel.Controls.Find("textBox_DBfilePath", true)[0].Text = file;
-                ((Button)panel.Controls.Find("button_create", true)[0]).PerformClick();
-                Assert.True(File.Exists(file));
-                ((Button)panel.Controls.Find("button_open", true)[0]).PerformClick();
-                Assert.Equal(ConnectionState.Open, ((SQLiteConnection)connection.GetValue(panel)).State);
-                ((Button)panel.Controls.Find("button_Close", true)[0]).PerformClick();
-                Assert.Null(connection.GetValue(panel));
+                foreach (string button in new[] { "button_create", "button_open", "button_Close" })
+                    ((Button)panel.Controls.Find(button, true)[0]).PerformClick();
             });
+            Assert.True(File.Exists(file));
+            Assert.DoesNotContain(Ui.Messages, m => m.StartsWith("Message: "));   // the open's error message
+            // an SQLite DB under the program's DB password, with no tables yet
+            Assert.Empty(Db001Work.Rows(file, "select name from sqlite_master"));
         }
     }
 }

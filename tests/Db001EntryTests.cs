@@ -1,11 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using SydaVia.AiXML;
 using Xunit;
 using ZenneVel.Froms;
 using ZenneVel.MyUserControl;
-using static ZenneVel.Tests.Db001Data;
+using static ZenneVel.Tests.Db001Work;
 
 namespace ZenneVel.Tests
 {
@@ -15,28 +14,24 @@ namespace ZenneVel.Tests
         [Fact]
         public void DirectList_EntersOneRecordFromTheGrid()
         {
-            string db = MakeDb(Ui.TempDir(), "people", "name", "code");
-            Ui.Run(() => { var main = mainOn(db, "people"); MenuClick(main, "addDirectList_ToolStripMenuItem"); main.Close(); },
-                On<Form_DB_Insert_ListView>(f =>
-                {
-                    var rows = Find<XPTable.Models.Table>(f, "table_Data").TableModel.Rows;
-                    rows.First(r => r.Cells[0].Text == "name").Cells[2].Text = "Kim";
-                    rows.First(r => r.Cells[0].Text == "code").Cells[2].Text = "A1";
-                    Find<Button>(f, "button_OK").PerformClick();
-                }));
+            string db = Make("people", "name", "code");
+            Run(() => { var main = Main(db, "people"); Click(main, "addDirectList_ToolStripMenuItem"); main.Close(); }, f =>
+            {
+                var rows = Field<XPTable.Models.Table>(f, "table_Data").TableModel.Rows;
+                rows.First(r => r.Cells[0].Text == "name").Cells[2].Text = "Kim";
+                rows.First(r => r.Cells[0].Text == "code").Cells[2].Text = "A1";
+                Click(f, "button_OK");
+                return true;
+            });
             Assert.Contains("Insert OK!", Ui.Messages);
-            Assert.Equal(new[] { "Kim|A1" }, Rows(db, "select name, code from people").Select(r => string.Join("|", r)));
+            Assert.Equal(new[] { "Kim/A1" }, Rows(db, "select name, code from people"));
         }
 
         [Fact]
         public void DirectForm_EntersOneRecordThroughTheDesignedInputForm()
         {
-            string db = MakeDb(Ui.TempDir(), "people", "name", "code");
-            var cfg = new mainConfig();
-            cfg._defaultWorkDBFileName = db;
-            cfg._defaultWorkTableName = "people";
-            cfg.SaveConfig();
-            Ui.Run(() =>
+            string db = Make("people", "name", "code");
+            Run(() =>
             {
                 // the input form as the designer saves it: one text box per field
                 var panel = new Panel();
@@ -44,42 +39,39 @@ namespace ZenneVel.Tests
                 panel.Controls.Add(new TextBox_Control { zDbFieldName = "code", Left = 10, Top = 40 });
                 Assert.True(DesignComm.Save_FormXML_DB(db, "people", new DesignComm.DesignFormData(-1, "people",
                     evneZo.comm._Def_DesignForm_DB_ActionDB_ADD, DesignComm.getXML_From_Controls(panel))));
-                var main = mainOn(db, "people");
-                MenuClick(main, "addDirectForm_ToolStripMenuItem");
+                var main = Main(db, "people");
+                Click(main, "addDirectForm_ToolStripMenuItem");
                 main.Close();
-            }, On<Form_DB_InsertModify_Form>(f =>
+            }, f =>
             {
-                var boxes = Find<Panel>(f, "panel_Form").Controls.OfType<TextBox_Control>().ToList();
+                var boxes = Field<Panel>(f, "panel_Form").Controls.OfType<TextBox_Control>().ToList();
                 boxes.First(b => b.zDbFieldName == "name").Text = "Lee";
                 boxes.First(b => b.zDbFieldName == "code").Text = "B2";
-                Find<Button>(f, "button_OK").PerformClick();
-            }));
+                Click(f, "button_OK");
+                return true;
+            });
             Assert.Contains("process OK!", Ui.Messages);
-            Assert.Equal(new[] { "Lee|B2" }, Rows(db, "select name, code from people").Select(r => string.Join("|", r)));
+            Assert.Equal(new[] { "Lee/B2" }, Rows(db, "select name, code from people"));
         }
 
         [Fact]
         public void DirectEntry_WithoutTable_SaysSoAndOpensNothing_AndFormWithoutDesign_SaysSo()
         {
-            string db = MakeDb(Ui.TempDir(), "people", "name", "code");
+            string db = Make("people", "name", "code");
             var opened = new List<Form>();
-            Ui.Run(() =>
+            Run(() =>
             {
-                var main = mainOn(db, " ");
-                MenuClick(main, "addDirectList_ToolStripMenuItem");
-                MenuClick(main, "addDirectForm_ToolStripMenuItem");
+                var main = Main(db, " ");
+                Click(main, "addDirectList_ToolStripMenuItem");
+                Click(main, "addDirectForm_ToolStripMenuItem");
                 main.Close();
             }, f => { opened.Add(f); return true; });
             Assert.Equal(new[] { "Enter DB name and table name", "Enter DB name and table name" }, Ui.Messages);
             Assert.Empty(opened);
 
-            var cfg = new mainConfig();
-            cfg._defaultWorkDBFileName = db;
-            cfg._defaultWorkTableName = "people";
-            cfg.SaveConfig();
             int fields = -1;
-            Ui.Run(() => { var main = mainOn(db, "people"); MenuClick(main, "addDirectForm_ToolStripMenuItem"); main.Close(); },
-                On<Form_DB_InsertModify_Form>(f => fields = Find<Panel>(f, "panel_Form").Controls.Count));
+            Run(() => { var main = Main(db, "people"); Click(main, "addDirectForm_ToolStripMenuItem"); main.Close(); },
+                f => { fields = Field<Panel>(f, "panel_Form").Controls.Count; return true; });
             Assert.Contains("No design data available.", Ui.Messages);
             Assert.Equal(0, fields);
         }

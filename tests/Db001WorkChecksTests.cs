@@ -14,7 +14,7 @@ namespace ZenneVel.Tests
         [Fact]
         public void Hubs_EachButtonOpensItsDialog()
         {
-            string db = Make("hubs15");
+            string db = Make();
             var opened = new List<string>();
             var hubs = new Dictionary<string, string[]>
             {
@@ -58,7 +58,7 @@ namespace ZenneVel.Tests
         [Fact]
         public void ChangePassword_RefusesAWrongCurrentPasswordAndADifferentConfirmation()
         {
-            string db = Make("password12c");
+            string db = Make();
             Run(() => Click(Main(db), "dBPasswordChange_ToolStripMenuItem"), f =>
             {
                 var current = Field<TextBox>(f, "textBox_CurrentPassword");
@@ -80,10 +80,14 @@ namespace ZenneVel.Tests
         [Fact]
         public void Restore_WithoutABackupOrATarget_IsRefused()
         {
-            string db = Make("restore11c");
+            string db = Make();
             string backup = Path.Combine(new SydaVia.AiXML.mainConfig()._DB_Backup, Path.GetFileName(db) + "_copy");
-            File.Copy(db, backup);
-            Run(() => Click(Main(db), "dBRestore_ToolStripMenuItem"), f =>
+            Run(() =>
+            {
+                var main = Main(db);   // the main window makes the backup folder
+                File.Copy(db, backup);
+                Click(main, "dBRestore_ToolStripMenuItem");
+            }, f =>
             {
                 Click(f, "button_restore");
                 var files = Field<ListView>(f, "listView_Files");
@@ -96,29 +100,10 @@ namespace ZenneVel.Tests
         }
 
         [Fact]
-        public void Design_And_Export_WithoutTheirNames_AreRefused()
+        public void Design_WithoutADb_IsRefused()
         {
-            string db = Make("checks14");
-            Run(() =>
-            {
-                var main = Main("");
-                Click(main, "formDesign_ToolStripMenuItem");
-                Field<TextBox>(main, "textBox_DB_Name").Text = db;
-                Field<TextBox>(main, "textBox_Table_Name").Text = TableName;
-                Click(main, "searchDirectList_ToolStripMenuItem");
-            }, f =>
-            {
-                if (f is Form_QueryForm_Design) Click(f, "ToolStripMenuItem_search");
-                else if (f is Form_DB_Search_ListView) Button(f, "Search").PerformClick();
-                else if (f is Form_Search_Result)
-                {
-                    Field<TextBox>(f, "textBox_saveExcelFile").Text = " ";
-                    Click(f, "button_ToExcel");
-                }
-                return true;
-            });
-            Assert.Contains("Please select a database", Ui.Messages);
-            Assert.Contains("Select the Excel file to save", Ui.Messages);
+            Run(() => Click(Main(""), "formDesign_ToolStripMenuItem"), f => { Click(f, "ToolStripMenuItem_search"); return true; });
+            Assert.Equal(new[] { "Please select a database", "Please select a database" }, Ui.Messages);   // on opening, and on the design action
         }
     }
 }

@@ -24,7 +24,7 @@ namespace ZenneVel.Tests
         [Fact]
         public void ListSearch_FindsRows_ModifiesDeletesAndExportsThem()
         {
-            string db = Make("search8");
+            string db = Make();
             string xlsx = Path.Combine(Ui.TempDir(), "found.xlsx");
             var found = new List<string>();
             Run(() =>
@@ -38,7 +38,7 @@ namespace ZenneVel.Tests
                     var grid = Field<DataGridView>(f, "dataGridView_Condition");
                     foreach (DataGridViewRow r in grid.Rows)
                         if ((string)r.Cells[0].Value == "CITY") r.Cells[2].Value = "Seoul";
-                    Button(f, "Search").PerformClick();
+                    WithText<Button>(f, "Search").PerformClick();
                     return true;
                 }
                 if (f is Form_Search_Result res)
@@ -57,9 +57,8 @@ namespace ZenneVel.Tests
                 }
                 if (f is Form_InsertModifyDelete d)
                 {
-                    var boxes = Field<List<TextBox>>(d, "_boxes");
-                    if (d.Text == "Modify") boxes[2].Text = "31";   // rowid, NAME, AGE, CITY
-                    Button(d, d.Text).PerformClick();
+                    if (d.Text == "Modify") WithText<TextBox>(d, "30").Text = "31";   // Kim's AGE
+                    WithText<Button>(d, d.Text).PerformClick();
                     return false;
                 }
                 return true;
@@ -75,11 +74,35 @@ namespace ZenneVel.Tests
                 Assert.True(ws.Cell(3, 2).IsEmpty());
             }
         }
+
+        [Fact]
+        public void ListSearchResult_Insert_OpensTheRegistrationHub_WhoseGridEntryLandsInTheDb()
+        {
+            string db = Make();
+            var opened = new List<string>();
+            Run(() => Click(Main(db), "searchDirectList_ToolStripMenuItem"), f =>
+            {
+                opened.Add(f.GetType().Name);
+                if (f is Form_DB_Search_ListView) WithText<Button>(f, "Search").PerformClick();
+                else if (f is Form_Search_Result) Click(f, "button_Insert");
+                else if (f is Form_Add_Main) Click(f, "button_Add_Direct_ListView");
+                else if (f is Form_DB_Insert_ListView)
+                {
+                    foreach (XPTable.Models.Row r in Field<Table>(f, "table_Data").TableModel.Rows)
+                        r.Cells[2].Text = r.Cells[0].Text == "NAME" ? "Choi" : r.Cells[0].Text == "AGE" ? "52" : "Daegu";
+                    Click(f, "button_OK");
+                }
+                return true;
+            });
+            Assert.Equal(new[] { "Form_DB_Search_ListView", "Form_Search_Result", "Form_Add_Main", "Form_DB_Insert_ListView" }, opened);
+            Assert.Contains("Insert OK!", Ui.Messages);
+            Assert.Equal("Choi/52/Daegu", Rows(db).Last());
+        }
     
         [Fact]
         public void DesignForm_AddsAControl_SavesTheSearchFormInDbForm_AndLoadsItAgain()
         {
-            string db = Make("design14");
+            string db = Make();
             int designed = 0;
             var loaded = new List<string>();
             Run(() =>
@@ -118,7 +141,7 @@ namespace ZenneVel.Tests
         [Fact]
         public void DesignedSearch_FindsTheRow_AndTheDesignedEditFormModifiesIt()
         {
-            string db = Make("search9");
+            string db = Make();
             var found = new List<string>();
             Run(() =>
             {
@@ -143,7 +166,7 @@ namespace ZenneVel.Tests
                 if (f is Form_DB_Search_Form)
                 {
                     box(Field<Panel>(f, "panel_Form"), "NAME").Text = "Lee";
-                    Button(f, "Search").PerformClick();
+                    WithText<Button>(f, "Search").PerformClick();
                     return true;
                 }
                 if (f is Form_Search_Result res)
@@ -172,7 +195,7 @@ namespace ZenneVel.Tests
         [Fact]
         public void Backup_ThenRestore_BringsTheBackedUpRowsBack()
         {
-            string db = Make("backup10");
+            string db = Make();
             Run(() =>
             {
                 var main = Main(db);
@@ -201,7 +224,7 @@ namespace ZenneVel.Tests
         [Fact]
         public void ChangePassword_TheDbThenOpensWithTheNewPasswordOnly()
         {
-            string db = Make("password12");
+            string db = Make();
             Run(() => Click(Main(db), "dBPasswordChange_ToolStripMenuItem"), f =>
             {
                 Field<TextBox>(f, "textBox_CurrentPassword").Text = evneZo.comm._Def_AiXMLDB_Password;
@@ -213,13 +236,13 @@ namespace ZenneVel.Tests
             Assert.Contains("change password OK.", Ui.Messages);
             Assert.True(SydaVia.AiXML.SQLiteComm.checkPassword(db, "n3w-pass"));
             Assert.False(SydaVia.AiXML.SQLiteComm.checkPassword(db, evneZo.comm._Def_AiXMLDB_Password));
-            Assert.Equal(3, Rows(db, "n3w-pass").Count);
+            Assert.Equal(3, Rows(db, in_Password: "n3w-pass").Count);
         }
 
         [Fact]
         public void ColumnRoles_SavedInTheInformationTable_AreReadBack()
         {
-            string db = Make("roles13");
+            string db = Make();
             Run(() =>
             {
                 var main = Main(db);

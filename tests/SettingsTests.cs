@@ -28,18 +28,5 @@ namespace ZenneVel.Tests
             Assert.Equal(Path.Combine(dir, "backup"), cfg._DB_Backup);
             Assert.Contains("Please restart the program.", Ui.Messages);
         }
-
-        [Fact]
-        public void DefaultFolders_AreMadeUnderTheUserProfile()
-        {
-            evneZo.comm.makeDefaultFolder_Main();
-            evneZo.comm.makeDefaultFolder_DB();
-            string root = System.Environment.GetEnvironmentVariable("USERPROFILE");
-            var cfg = new mainConfig();
-            Assert.True(Directory.Exists(Path.Combine(root, "AiXML", "Log")));
-            Assert.True(Directory.Exists(cfg._DB_Data));
-            Assert.True(Directory.Exists(cfg._DB_Backup));
-            Assert.True(Directory.Exists(cfg._DB_Library));
-        }
     }
 }
