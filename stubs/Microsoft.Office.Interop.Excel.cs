@@ -30,9 +30,6 @@ namespace Microsoft.Office.Interop.Excel
         public bool DisplayAlerts { get; set; } = true;
         /// <summary>The last selected Range, or DrawingObjects for selected shapes.</summary>
         public object Selection { get; internal set; }
-        /// <summary>What PrintOut sent to a printer (the stand-in has no printer of its own).</summary>
-        public List<string> PrintedJobs { get; } = new List<string>();
-
         public void Quit()
         {
             foreach (Workbook wb in Workbooks.ToList()) wb.Close(false);
@@ -227,14 +224,11 @@ namespace Microsoft.Office.Interop.Excel
             Application.ActiveWorkbook = Parent;
         }
 
-        /// <summary>Excel's printing to a device. The stand-in has no printer: the job is noted in Application.PrintedJobs.</summary>
+        /// <summary>Excel's printing to a device. The stand-in has no printer: the job goes nowhere.</summary>
         public object PrintOut(object From = null, object To = null, object Copies = null, object Preview = null,
             object ActivePrinter = null, object PrintToFile = null, object Collate = null, object PrToFileName = null,
             object IgnorePrintAreas = null)
         {
-            string printer = ActivePrinter as string ?? "(default printer)";
-            int copies = Application.IsMissing(Copies) ? 1 : Convert.ToInt32(Copies);
-            Application.PrintedJobs.Add(Parent.Name + "!" + Name + " -> " + printer + " x" + copies);
             return true;
         }
 

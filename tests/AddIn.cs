@@ -23,9 +23,10 @@ namespace ZenneVel.Tests
             return addIn;
         }
 
+        /// <summary>The panel of type T, found among the add-in's task panes.</summary>
         public static T Panel<T>(this ThisAddIn in_addIn)
         {
-            return in_addIn._Panels.OfType<T>().First();
+            return in_addIn.CustomTaskPanes.Select(p => p.Control).OfType<T>().First();
         }
     }
 }

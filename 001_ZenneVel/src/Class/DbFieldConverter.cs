@@ -17,14 +17,6 @@ namespace ZenneVel.Class
             return true;
         }
 
-        /// <summary>
-        /// Not exclusive, so a field name can still be typed by hand.
-        /// </summary>
-        public override bool GetStandardValuesExclusive(ITypeDescriptorContext context)
-        {
-            return false;
-        }
-
         public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
         {
             return new StandardValuesCollection(_FielsList ?? new string[0]);

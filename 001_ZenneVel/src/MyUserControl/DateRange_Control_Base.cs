@@ -1,4 +1,3 @@
-using System;
 using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
@@ -44,12 +43,11 @@ namespace ZenneVel.MyUserControl
         }
 
         /// <summary>
-        /// Start of the first day, or "" while the range is off. Setting a date turns it on.
+        /// Start of the first day, or "" while the range is off.
         /// </summary>
         public string StartTime
         {
             get { return _checkBox_Use.Checked ? _picker_Start.Value.Date.ToString(_Def_DateFormat, CultureInfo.InvariantCulture) : ""; }
-            set { setDate(_picker_Start, value); }
         }
 
         /// <summary>
@@ -58,17 +56,6 @@ namespace ZenneVel.MyUserControl
         public string EndTime
         {
             get { return _checkBox_Use.Checked ? _picker_End.Value.Date.AddDays(1).AddSeconds(-1).ToString(_Def_DateFormat, CultureInfo.InvariantCulture) : ""; }
-            set { setDate(_picker_End, value); }
-        }
-
-        private void setDate(DateTimePicker in_Picker, string in_Value)
-        {
-            DateTime date;
-            if (in_Value != null && DateTime.TryParse(in_Value.Trim(), CultureInfo.InvariantCulture, DateTimeStyles.None, out date))
-            {
-                in_Picker.Value = date;
-                _checkBox_Use.Checked = true;
-            }
         }
 
         /// <summary>
@@ -81,18 +68,10 @@ namespace ZenneVel.MyUserControl
         }
 
         /// <summary>
-        /// Takes "start ~ end" or a single date (both ends that day); "" turns the range off.
+        /// Nothing sets the range from text: the user picks it.
         /// </summary>
         public override void setTesx(string in_String)
         {
-            if (string.IsNullOrEmpty(in_String))
-            {
-                _checkBox_Use.Checked = false;
-                return;
-            }
-            string[] parts = in_String.Split('~');
-            StartTime = parts[0];
-            EndTime = parts.Length > 1 ? parts[1] : parts[0];
         }
     }
 }

@@ -16,7 +16,6 @@ namespace SydaVia
     {
         public Microsoft.Office.Interop.Excel.Application Application;
         public CustomTaskPaneCollection CustomTaskPanes = new CustomTaskPaneCollection();
-        public List<Interface_dockingUserControl> _Panels = new List<Interface_dockingUserControl>();
         public Ribbon_SydaVia _Ribbon;
 
         public ThisAddIn(Microsoft.Office.Interop.Excel.Application in_Application)
@@ -49,7 +48,6 @@ namespace SydaVia
             CustomTaskPane pane = CustomTaskPanes.Add(in_panel, in_title);
             pane.Width = panel.panelWidth;
             panel.set_TaskPane(pane);
-            _Panels.Add(panel);
             _Ribbon.addButton(in_title, (s, a) => panel.show_toggle());
         }
     }

@@ -10,15 +10,11 @@ namespace SydaVia.Forms
     public interface Interface_dockingUserControl
     {
         int panelWidth { get; set; }
-        int panelHeight { get; set; }
 
-        void show(bool in_show);
         void show_toggle();
 
-        CustomTaskPane get_TaskPane();
         void set_TaskPane(CustomTaskPane in_value);
 
-        Workbook get_Workbook();
         void set_Workbook(Workbook in_Workbook);
         void set_Sheets(Sheets in_Sheets);
         void set_Worksheet(Worksheet in_Worksheet);
