@@ -11,7 +11,7 @@ namespace ZenneVel.Froms
     /// editable in modify mode, read-only in delete mode. OK sets _retAction; the caller then
     /// asks, calls getData() for a modify and runs the update or the delete by cfg._rowID.
     /// </summary>
-    public class Form_InsertModifyDelete : Form
+    public partial class Form_InsertModifyDelete : Form
     {
         public bool _retAction = false;
 
@@ -21,14 +21,13 @@ namespace ZenneVel.Froms
 
         public Form_InsertModifyDelete(ToSQLite_Config in_config, int in_mode)
         {
+            InitializeComponent();
             _config = in_config;
             _mode = in_mode;
             bool isDelete = _mode == ToSQLite_Config._Def_Mode_Delete;
 
-            Text = isDelete ? "Delete" : "Modify";
-            ClientSize = new Size(520, 480);
-            StartPosition = FormStartPosition.CenterParent;
-            Panel panel_Fields = new Panel { Bounds = new Rectangle(0, 0, 520, 430), AutoScroll = true, Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right };
+            Text = button_OK.Text = isDelete ? "Delete" : "Modify";
+            // One label and one box per field of the selected row.
             int y = 12;
             foreach (selectObject so in _config.selectItems)
             {
@@ -42,11 +41,6 @@ namespace ZenneVel.Froms
                 if (so._Key == "rowid") _config._rowID = so._Text;
                 y += 28;
             }
-            Button button_OK = new Button { Text = isDelete ? "Delete" : "Modify", Bounds = new Rectangle(340, 440, 80, 30), Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
-            Button button_Cancel = new Button { Text = "Cancel", Bounds = new Rectangle(428, 440, 80, 30), Anchor = AnchorStyles.Bottom | AnchorStyles.Right, DialogResult = DialogResult.Cancel };
-            button_OK.Click += (s, e) => { _retAction = true; DialogResult = DialogResult.OK; Close(); };
-            Controls.AddRange(new Control[] { panel_Fields, button_OK, button_Cancel });
-            CancelButton = button_Cancel;
         }
 
         /// <summary>
@@ -59,6 +53,13 @@ namespace ZenneVel.Froms
                 _config.selectItems[i]._Text = _boxes[i].Text;
                 if (_config.selectItems[i]._Key == "rowid") _config._rowID = _boxes[i].Text;
             }
+        }
+
+        private void button_OK_Click(object sender, EventArgs e)
+        {
+            _retAction = true;
+            DialogResult = DialogResult.OK;
+            Close();
         }
     }
 }
