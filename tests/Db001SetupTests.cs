@@ -188,5 +188,16 @@ namespace ZenneVel.Tests
             Assert.Equal(version, evneZo.License.license.getAssemblyVersion());
             Assert.Contains("Version " + version, texts);
         }
+
+        [Fact]
+        public void CreateDB_FromCsvWithAnImageColumn_NamesTheFieldWithoutItsMark()
+        {
+            string dir = Ui.TempDir();
+            string csv = Csv(dir, "photos.csv", "name,@photo", "Kim,kim.png");
+            string db = Path.Combine(dir, "photos.db");
+            createDb(csv, db, "photos", true);
+
+            Assert.Equal(new[] { "Kim|kim.png" }, Rows(db, "select name, photo from photos").Select(r => string.Join("|", r)));
+        }
     }
 }

@@ -242,6 +242,32 @@ namespace ZenneVel.Tests
             Assert.Equal("CITY", info._front_back);
         }
 
+        [Fact]
+        public void ColumnRoles_ReopenWithTheSavedRoles_AndOkAgainKeepsThem()
+        {
+            string db = Make("roles13b");
+            string[] shown = null;
+            for (int pass = 0; pass < 2; pass++)
+            {
+                bool first = pass == 0;
+                Run(() => Click(Main(db), "dBAdditionalInformation_ToolStripMenuItem"), f =>
+                {
+                    var tables = Field<ComboBox>(f, "comboBox_DB_Table");
+                    tables.SelectedIndex = tables.FindStringExact(TableName);
+                    var excel = Field<ComboBox>(f, "comboBox_excel_file");
+                    var inDate = Field<ComboBox>(f, "comboBox_input_date");
+                    if (first) { excel.SelectedIndex = excel.FindStringExact("NAME"); inDate.SelectedIndex = inDate.FindStringExact("AGE"); }
+                    else shown = new[] { excel.Text, inDate.Text };
+                    Click(f, "button_OK");
+                    return false;
+                });
+            }
+            Assert.Equal(new[] { "NAME", "AGE" }, shown);
+            var info = new SydaVia.AiXML.AdditionalInformation_Config(false);
+            info.readFromDB(db, TableName);
+            Assert.Equal(new[] { "NAME", "AGE" }, new[] { info._excel_file, info._input_date });
+        }
+
         /// <summary>The designed text box bound to the field.</summary>
         private static Control box(Control in_Panel, string in_Field)
         {

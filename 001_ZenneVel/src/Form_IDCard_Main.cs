@@ -294,9 +294,8 @@ namespace ZenneVel
 
         private void formDesign_ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form_QueryForm_Design dlg = new Form_QueryForm_Design();
-
-            dlg.ShowDialog((System.Windows.Forms.Form)this);
+            using (Form_QueryForm_Design dlg = new Form_QueryForm_Design())
+                dlg.ShowDialog((System.Windows.Forms.Form)this);
         }
     }
 }

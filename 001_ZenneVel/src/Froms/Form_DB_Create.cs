@@ -682,8 +682,8 @@ namespace ZenneVel.Froms
 
         private void button_FormDesign_Click(object sender, EventArgs e)
         {
-            Form_QueryForm_Design fDesign = new Form_QueryForm_Design();
-            fDesign.ShowDialog(this);
+            using (Form_QueryForm_Design fDesign = new Form_QueryForm_Design())
+                fDesign.ShowDialog(this);
         }
 
         /// <summary>

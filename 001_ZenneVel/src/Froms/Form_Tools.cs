@@ -73,8 +73,8 @@ namespace ZenneVel.Froms
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
-            Form_QueryForm_Design frmQueryForm = new Form_QueryForm_Design();
-            frmQueryForm.ShowDialog(this);
+            using (Form_QueryForm_Design frmQueryForm = new Form_QueryForm_Design())
+                frmQueryForm.ShowDialog(this);
         }
 
         private void button_AdditionalInformation_Click(object sender, EventArgs e)

@@ -49,8 +49,6 @@ namespace SydaVia.AiXML
         //Чтение настроек из базы данных по имени файла базы
         public void readFromDB(string in_DBFileName, string in_DBTableName)
         {
-            // The query overload filters on _TABLE_Name, so the name must be stored before that
-            // call.
             _DB_FileName = in_DBFileName;
             _TABLE_Name = in_DBTableName;
             ToSQLite_Config dbConfig = new ToSQLite_Config();
@@ -66,9 +64,9 @@ namespace SydaVia.AiXML
         //Чтение настроек из базы данных через открытое соединение
         public void readFromDB(SQLiteConnection in_Connection, string in_DBTableName)
         {
-            // Rows are matched on the current _TABLE_Name, with its quotes doubled. The
+            // Rows are matched on the given table name, with its quotes doubled. The
             // information table name goes into the text as it stands.
-            string query = string.Format("select * from {0} where table_name='{1}'", evneZo.comm._Def_DB_InforTableName, EscapeSqlText(_TABLE_Name));
+            string query = string.Format("select * from {0} where table_name='{1}'", evneZo.comm._Def_DB_InforTableName, EscapeSqlText(in_DBTableName));
             QueryResult result = SQLiteComm.Query(in_Connection, query);
             // A failed query or a result without columns returns early and leaves every field
             // unchanged.

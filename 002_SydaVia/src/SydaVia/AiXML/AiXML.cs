@@ -315,12 +315,10 @@ namespace SydaVia.AiXML
                         {
                             columnType = evneZo.comm._Def_DB_FieldDataType_TEXT; ;
                         }
-                        // The stripped columnName is not used; the field keeps the raw header
-                        // name, '@' included, and only the data type reflects the marker.
                         _retlist.Add(
                             new fieldType(
                                 i, 
-                                reader.Fields[i].Name, 
+                                columnName, 
                                 "TEXT", 
                                 columnType));
                     }
