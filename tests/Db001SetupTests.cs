@@ -191,5 +191,16 @@ namespace ZenneVel.Tests
             }, f => { texts = f.Controls.OfType<Label>().Select(l => l.Text).ToArray(); return true; });
             Assert.Contains("Version " + typeof(Form_IDCard_Main).Assembly.GetName().Version, texts);
         }
+
+        [Fact]
+        public void CreateDB_FromCsvWithAnImageColumn_NamesTheFieldWithoutItsMark()
+        {
+            string dir = Ui.TempDir();
+            string csv = Csv(dir, "photos.csv", "name,@photo", "Kim,kim.png");
+            string db = Path.Combine(dir, "photos.db");
+            createDb(csv, db, "photos", true);
+
+            Assert.Equal(new[] { "Kim|kim.png" }, Rows(db, "select name, photo from photos").Select(r => string.Join("|", r)));
+        }
     }
 }
