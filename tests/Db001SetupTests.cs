@@ -196,11 +196,11 @@ namespace ZenneVel.Tests
         public void CreateDB_FromCsvWithAnImageColumn_NamesTheFieldWithoutItsMark()
         {
             string dir = Ui.TempDir();
-            string csv = Csv(dir, "photos.csv", "name,@photo", "Kim,kim.png");
+            string csv = SourceFile(dir, "photos.csv", "name,@photo", "Kim,kim.png");
             string db = Path.Combine(dir, "photos.db");
             createDb(csv, db, "photos", true);
 
-            Assert.Equal(new[] { "Kim|kim.png" }, Rows(db, "select name, photo from photos").Select(r => string.Join("|", r)));
+            Assert.Equal(new[] { "Kim/kim.png" }, Rows(db, "select name, photo from photos"));
         }
     }
 }
