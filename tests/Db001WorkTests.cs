@@ -268,7 +268,7 @@ namespace ZenneVel.Tests
         [Fact]
         public void ColumnRoles_ReopenWithTheSavedRoles_AndOkAgainKeepsThem()
         {
-            string db = Make("roles13b");
+            string db = Make();
             string[] shown = null;
             for (int pass = 0; pass < 2; pass++)
             {
