@@ -178,6 +178,7 @@ namespace BarcodeLib
                     goto case TYPE.EAN13;
                 case TYPE.EAN13:
                     s = BarText.Digits(s, "EAN-13");
+                    if (s.Length == 13) s = s.Substring(0, 12); // the 13th digit is replaced by the computed check digit
                     if (s.Length == 12) s += BarText.Mod10(s);
                     out_label = s;
                     return new EAN13Writer().encode(s);

@@ -286,5 +286,76 @@ namespace ZenneVel.Tests
             Assert.Contains("FN:Lee\\, Jia", second);
             Assert.Contains("TEL;TYPE=CELL:010-9999-0000", second);
         }
+
+        [Fact]
+        public void AiXmlConv_AmpersandLineBreakAndEmptyCells_GiveXmlThatParses_AndCsvRowsOfTheHeadersWidth()
+        {
+            string dir = Ui.TempDir();
+            Ui.Run(() =>
+            {
+                var addIn = AddIn.Start(new[] {
+                    new object[] { "name", "memo", "img", "code" },
+                    new object[] { "Kang & Co", "line1\nline2", "a.jpg", "A1" },
+                    new object[] { "Lee", null, "b.jpg", "B2" } });
+                var panel = addIn.Panel<UserControl_AiXML_conv>();
+                F<ComboBox>(panel, "comboBox_DataSheet").SelectedIndex = 0;
+                foreach (var item in F<evneZo.ExcelColumnList>(panel, "_columnProcessInfoList").ColumnList)
+                {
+                    item.process = true;
+                    item.image = item.column == "img";
+                    item.pathString._Text = item.image ? "/pics" : "";
+                }
+                Text(panel, "textBox_SavePath", dir);
+                F<UIToolbox.CheckGroupBox>(panel, "checkGroupBox_outputFileType").Checked = false;
+                F<UIToolbox.CheckGroupBox>(panel, "checkGroupBox_Layout").Checked = false;
+                F<CheckBox>(panel, "checkBox_saveAI").Checked = true;
+                F<CheckBox>(panel, "checkBox_saveIN").Checked = true;
+                Click(panel, "button_OK");
+            }, PressOk);
+
+            var doc = new XmlDocument { XmlResolver = null };
+            doc.Load(new XmlTextReader(Path.Combine(dir, "book.xlsx.xml")) { DtdProcessing = DtdProcessing.Parse, XmlResolver = null });
+            var sets = doc.SelectNodes("//*[local-name()='sampleDataSet']").Cast<XmlElement>().ToList();
+            Assert.Equal("Kang & Co", sets[0].GetAttribute("dataSetName"));
+            Assert.Equal(new[] { "line1", "line2" }, sets[0]["memo"].ChildNodes.Cast<XmlNode>().Select(n => n.InnerText));
+
+            // Every row has the header's four fields: the empty cell as "", the image column's full path.
+            Assert.Equal("name,memo,@img,code\n\"Kang & Co\",\"line1\nline2\",\"/pics/a.jpg\",\"A1\"\n\"Lee\",\"\",\"/pics/b.jpg\",\"B2\"\n",
+                File.ReadAllText(Path.Combine(dir, "book.xlsx.csv")).Replace("\r\n", "\n"));
+        }
+
+        [Fact]
+        public void Barcode_SizeInCm_StaysAfterCalculationSaveAndReopen()
+        {
+            Ui.Run(() =>
+            {
+                var addIn = AddIn.Start(BarcodeRows);
+                var panel = BarcodePanel(addIn, Ui.TempDir(), "PNG");
+                Pick(panel, "comboBox_unit", "cm");
+                Text(panel, "textBox_barcodeWidth", "8");
+                Text(panel, "textBox_barcodeHeight", "3");
+                Text(panel, "textBox_BarWidth", "0");
+                Click(panel, "button_calculation");
+                Click(panel, "Save");
+                var reopened = new UserControl_BarCodeGenerator();
+                Assert.Equal("8", F<TextBox>(reopened, "textBox_barcodeWidth").Text);
+                Assert.Equal("3", F<TextBox>(reopened, "textBox_barcodeHeight").Text);
+            });
+        }
+
+        [Fact]
+        public void Barcode_DefaultEan13Sample_PreviewsWithItsCheckDigit()
+        {
+            Ui.Run(() =>
+            {
+                var addIn = AddIn.Start(BarcodeRows);
+                var panel = BarcodePanel(addIn, Ui.TempDir(), "PNG");
+                Pick(panel, "cbEncodeType", "EAN-13");
+                Assert.Equal("1234567890123", F<TextBox>(panel, "textBox_sampleTxtData").Text);
+                Click(panel, "button_sampleView");
+                var image = (Bitmap)F<GroupBox>(panel, "groupBox_barcodeImage").BackgroundImage;
+                Assert.Equal("1234567890128", new BarcodeReader { Options = { TryHarder = true } }.Decode(image)?.Text);
+            });
+        }
     }
 }

@@ -124,5 +124,20 @@ namespace ZenneVel.Tests
                 Assert.Equal("2", row.SubItems[4].Text);
             });
         }
+
+        [Fact]
+        public void SeparatePdfs_OneToOne_AnEmptyNameCellTakesItsOwnRowNumber()
+        {
+            string dir = Ui.TempDir();
+            Ui.Run(() =>
+            {
+                var panel = setUp(dir, DesignPrint_Config._Def_direction_direction_12N, new[] { "B2" }, out Worksheet design);
+                design.Parent.Worksheets["Sheet1"].Cells[2, 1].Value = "";
+                Get<CheckBox>(panel, "checkBox_PDF_MergeFileName").Checked = false;
+                Get<ComboBox>(panel, "comboBox_FileName_Column").SelectedItem = "name";
+                Get<Button>(panel, "button_OK").PerformClick();
+            }, closeProcess);
+            Assert.Equal(new[] { "2.pdf", "Lee.pdf", "Park.pdf" }, Directory.GetFiles(dir, "*.pdf").Select(Path.GetFileName).OrderBy(f => f));
+        }
     }
 }

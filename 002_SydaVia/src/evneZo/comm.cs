@@ -225,10 +225,10 @@ namespace evneZo{
         public static string _Def_AiXML_Folder = "AiXML\\";
         public static string _Def_AiXML_Folder_Non_image = _Def_AiXML_Folder + comm._Def_non_image;
         /// <summary>
-        /// Built by plain concatenation with no separator, so this path lacks the backslash between
-        /// the profile folder and "AiXML" that make_non_image_AixmlFolder inserts.
+        /// The same path that make_non_image_AixmlFolder builds: the profile folder, a backslash and
+        /// "AiXML\non_image.png".
         /// </summary>
-        public static string _NoImageFileName = System.Environment.GetEnvironmentVariable("USERPROFILE") + _Def_AiXML_Folder_Non_image;
+        public static string _NoImageFileName = System.Environment.GetEnvironmentVariable("USERPROFILE") + "\\" + _Def_AiXML_Folder_Non_image;
 
         public static string _Def_Text_Eng = "Text";
         public static string _Def_Image_Eng = "Image";

@@ -274,9 +274,9 @@ namespace evneZo
 
                     if (in_Config._outputFile_Adobe_Illustrator)
                     {
-                        // The first column's value becomes the dataSetName attribute unescaped, so
-                        // a quote or '<' in that cell ends up in the attribute as is.
-                        in_Config._o_Illustrator_Stream.Write("\t\t\t\t<v:sampleDataSet dataSetName=\"" + val[0] + "\">");
+                        // The first column's value becomes the dataSetName attribute, escaped as the
+                        // values are.
+                        in_Config._o_Illustrator_Stream.Write("\t\t\t\t<v:sampleDataSet dataSetName=\"" + comm.ReplaceSpecialString(val[0] ?? "") + "\">");
                     }
 
                     List<string> strList = new List<string>();
@@ -322,10 +322,7 @@ namespace evneZo
                                 {
                                     writeItem_AiXML(in_Config._o_Illustrator_Stream, sColumnStr, "file:///" + totalPath, false, false);
                                 }
-                                // The full path is passed where writeItem_csv expects the column
-                                // name, and the cell value where it expects the data, so the CSV
-                                // holds the quoted cell value.
-                                writeItem_csv(strList, totalPath, sValue);
+                                writeItem_csv(strList, sColumnStr, totalPath);
                             }
                             else
                             {
@@ -350,8 +347,7 @@ namespace evneZo
                         {
                             ss += s + ",";
                         }
-                        // Removes the trailing comma. Empty cells were never added to strList, so
-                        // later values shift left on that row.
+                        // Removes the trailing comma.
                         ss = DiskControl.isLastCharCut(ss, ',');
                         in_Config._o_InDesign_Stream.WriteLine(ss);
                     }
@@ -722,10 +718,9 @@ namespace evneZo
             if (in_fPtag)
             {
                 // Each newline in a text value starts a new paragraph. Special characters are
-                // replaced after the tags are inserted, which assumes ReplaceSpecialString leaves
-                // the inserted tags intact.
-                sData = sData.Replace("\n", "</p><p>");
+                // replaced first, so the inserted tags stay intact.
                 sData = comm.ReplaceSpecialString(sData);
+                sData = sData.Replace("\n", "</p><p>");
                 sData = "<p>" + sData + "</p>";
             }
 
@@ -747,17 +742,12 @@ namespace evneZo
             }
             string sData = "";
 
-            if (in_writeData == null || in_writeData.Length <= 0)
+            // An empty value is written as an empty field, so later values keep their columns.
+            if (in_writeData != null && in_writeData.Length > 0)
             {
-                return;
-            }
-
-            if (in_writeData.Length > 0)
-            {
-                // The second assignment starts again from in_writeData, so the slash replacement
-                // is discarded and only quote doubling remains. For example, a"b becomes "a""b".
+                // Backslashes become slashes and quotes are doubled. For example, a"b becomes "a""b".
                 sData = in_writeData.Replace('\\', '/');
-                sData = in_writeData.Replace("\"", "\"\"");
+                sData = sData.Replace("\"", "\"\"");
             }
             in_wList.Add("\"" + sData + "\"");
         }

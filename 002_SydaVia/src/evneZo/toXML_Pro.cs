@@ -1068,10 +1068,9 @@ namespace evneZo
             int mcLoopCnt = (in_Config._CountX * in_Config._CountY);
             // Pads the list up to a whole number of groups so the writing loop below never reads
             // past the end. With 10 entries and a 2x2 grid, 10 % 4 = 2, so two fillers are added
-            // and the total is 12. An exact multiple such as 8 gives 8 % 4 = 0, which adds a full
-            // extra group of four fillers. _CountX and _CountY must both be nonzero, or the modulo
-            // throws.
-            for (int mc = (index_wList.Count % mcLoopCnt); mc < mcLoopCnt; mc++)
+            // and the total is 12. An exact multiple such as 8 gives 8 % 4 = 0 and is not padded.
+            // _CountX and _CountY must both be nonzero, or the modulo throws.
+            for (int mc = (index_wList.Count % mcLoopCnt); mc > 0 && mc < mcLoopCnt; mc++)
             {
                 if (in_Config._Type == comm._Def_Text_Eng)
                 {

@@ -206,26 +206,26 @@ namespace SydaVia.AiXML
         {
             if (_sizeUnit == evneZo.comm._Def_unit_inch)
             {
-                // The int cast truncates, so fractional pixel results round toward zero.
-                _ActionBarcodeWidth = (int)evneZo.comm.Inch2Pixel(_BarcodeWidth);
-                _ActionBarcodeHeight = (int)evneZo.comm.Inch2Pixel(_BarcodeHeight);
+                // Rounded to the nearest whole pixel, so a round trip through the reverse gives the size back.
+                _ActionBarcodeWidth = (int)Math.Round(evneZo.comm.Inch2Pixel(_BarcodeWidth));
+                _ActionBarcodeHeight = (int)Math.Round(evneZo.comm.Inch2Pixel(_BarcodeHeight));
             }
             else if (_sizeUnit == evneZo.comm._Def_unit_cm)
             {
-                _ActionBarcodeWidth = (int)evneZo.comm.Centimeter2Pixel(_BarcodeWidth);
-                _ActionBarcodeHeight = (int)evneZo.comm.Centimeter2Pixel(_BarcodeHeight);
+                _ActionBarcodeWidth = (int)Math.Round(evneZo.comm.Centimeter2Pixel(_BarcodeWidth));
+                _ActionBarcodeHeight = (int)Math.Round(evneZo.comm.Centimeter2Pixel(_BarcodeHeight));
 
             }
             else if (_sizeUnit == evneZo.comm._Def_unit_mm)
             {
-                _ActionBarcodeWidth = (int)evneZo.comm.Millimeter2Pixel(_BarcodeWidth);
-                _ActionBarcodeHeight = (int)evneZo.comm.Millimeter2Pixel(_BarcodeHeight);
+                _ActionBarcodeWidth = (int)Math.Round(evneZo.comm.Millimeter2Pixel(_BarcodeWidth));
+                _ActionBarcodeHeight = (int)Math.Round(evneZo.comm.Millimeter2Pixel(_BarcodeHeight));
 
             }
             else if (_sizeUnit == evneZo.comm._Def_unit_point)
             {
-                _ActionBarcodeWidth = (int)evneZo.comm.Point2Pixel(_BarcodeWidth);
-                _ActionBarcodeHeight = (int)evneZo.comm.Point2Pixel(_BarcodeHeight);
+                _ActionBarcodeWidth = (int)Math.Round(evneZo.comm.Point2Pixel(_BarcodeWidth));
+                _ActionBarcodeHeight = (int)Math.Round(evneZo.comm.Point2Pixel(_BarcodeHeight));
 
             }
             else if (_sizeUnit == evneZo.comm._Def_unit_pixel)
@@ -236,34 +236,31 @@ namespace SydaVia.AiXML
         }
         /// <summary>
         /// The reverse of sizeCalculation2Pixel, turning the pixel size back into _sizeUnit. Sizes
-        /// are ints, so for inch or cm most of the precision is lost. For example, a result of 2.9
-        /// inches is stored as 2.
+        /// are ints, so a result is rounded to the nearest whole unit: 2.9 inches is stored as 3.
         /// </summary>
         public void sizeCalculationPixel2Unit()
         {
             if (_sizeUnit == evneZo.comm._Def_unit_inch)
             {
-                // Truncation means a round trip through these two methods can shrink the pixel
-                // size rather than restore it.
-                _BarcodeWidth = (int)evneZo.comm.Pixel2Inch(_ActionBarcodeWidth);
-                _BarcodeHeight = (int)evneZo.comm.Pixel2Inch(_ActionBarcodeHeight);
+                _BarcodeWidth = (int)Math.Round(evneZo.comm.Pixel2Inch(_ActionBarcodeWidth));
+                _BarcodeHeight = (int)Math.Round(evneZo.comm.Pixel2Inch(_ActionBarcodeHeight));
             }
             else if (_sizeUnit == evneZo.comm._Def_unit_cm)
             {
-                _BarcodeWidth = (int)evneZo.comm.Pixel2Centimeter(_ActionBarcodeWidth);
-                _BarcodeHeight = (int)evneZo.comm.Pixel2Centimeter(_ActionBarcodeHeight);
+                _BarcodeWidth = (int)Math.Round(evneZo.comm.Pixel2Centimeter(_ActionBarcodeWidth));
+                _BarcodeHeight = (int)Math.Round(evneZo.comm.Pixel2Centimeter(_ActionBarcodeHeight));
 
             }
             else if (_sizeUnit == evneZo.comm._Def_unit_mm)
             {
-                _BarcodeWidth = (int)evneZo.comm.Pixel2Millimeter(_ActionBarcodeWidth);
-                _BarcodeHeight = (int)evneZo.comm.Pixel2Millimeter(_ActionBarcodeHeight);
+                _BarcodeWidth = (int)Math.Round(evneZo.comm.Pixel2Millimeter(_ActionBarcodeWidth));
+                _BarcodeHeight = (int)Math.Round(evneZo.comm.Pixel2Millimeter(_ActionBarcodeHeight));
 
             }
             else if (_sizeUnit == evneZo.comm._Def_unit_point)
             {
-                _BarcodeWidth = (int)evneZo.comm.Pixel2Point(_ActionBarcodeWidth);
-                _BarcodeHeight = (int)evneZo.comm.Pixel2Point(_ActionBarcodeHeight);
+                _BarcodeWidth = (int)Math.Round(evneZo.comm.Pixel2Point(_ActionBarcodeWidth));
+                _BarcodeHeight = (int)Math.Round(evneZo.comm.Pixel2Point(_ActionBarcodeHeight));
 
             }
             else if (_sizeUnit == evneZo.comm._Def_unit_pixel)

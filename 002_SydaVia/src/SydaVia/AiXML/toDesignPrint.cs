@@ -282,11 +282,11 @@ namespace SydaVia.AiXML
                                     // merge file name joined to the save path is used. That path
                                     // is then joined to the save folder again below.
                                     sFile = sourceRow[i];
-                                    if (sFile == "")
+                                    if (string.IsNullOrEmpty(sFile))
                                     {
-                                        // An empty name cell falls back to the row number, which
-                                        // has already advanced, so data row 2 exports as "3".
-                                        sFile = iStartRow.ToString();
+                                        // An empty name cell (read as null or "") falls back to the row's
+                                        // own number (iStartRow has already advanced): sheet row 2 exports as "2".
+                                        sFile = (iStartRow - 1).ToString();
                                     }
                                 }
                             }

@@ -499,16 +499,23 @@ namespace SydaVia.Forms
 
 			bcGenerationFullPath = System.IO.Path.GetTempFileName();
 
-			bcGenerationFullPath = "c:\\temp\\a18";
 			// The flag is set only around this call and reset afterwards, and _image is read once
 			// it is reset.
 			_config._getImageOnly = true;
 			string strParameterVal = SydaVia.AiXML.toBarcodeGeneration.run_CreateBarcode(bcGenerationFullPath, textBox_sampleTxtData.Text, _config, true, null);
 
 			// For PDF, the returned value is opened through the shell with its associated program.
+			// Without one (or when the PDF could not be written) the message names the file.
 			if (comboBox_FileFormat.SelectedIndex == evneZo.comm._Def_ImageType_PDF)
 			{
-				System.Diagnostics.Process.Start(strParameterVal);
+				try
+				{
+					System.Diagnostics.Process.Start(strParameterVal);
+				}
+				catch (Exception ex)
+				{
+					MessageBox.Show(strParameterVal + " : " + ex.Message);
+				}
 			}
 
 			_config._getImageOnly = false;

@@ -873,8 +873,8 @@ namespace SydaVia.Forms
 
 
                 int startRow = _prevIndex * _DirectionMax;
-                // Nothing is previewed when the group would start at or past _dataRowMax.
-                if (startRow < _dataRowMax)
+                // Nothing is previewed when the group would start past the last record, _dataRowMax.
+                if (startRow <= _dataRowMax)
                 {
                     toDesignPrintN2N.runOne(_dCfg, startRow + 2);
                 }
@@ -897,7 +897,8 @@ namespace SydaVia.Forms
         }
 
         /// <summary>
-        /// Number of preview pages. In N2N mode each page holds _DirectionMax data rows, so this is
+        /// Number of preview pages. _dataRowMax is the last record's 0-based index, so there are
+        /// _dataRowMax + 1 records. In N2N mode each page holds _DirectionMax data rows, so this is
         /// a ceiling division. For example, 10 rows at 3 per page give 10/3 = 3, and since 3*3 = 9
         /// &lt; 10 one page is added, for 4 pages. In the other mode every data row is its own
         /// page. A zero _DirectionMax throws inside the try, and the method then returns 0.
@@ -910,8 +911,8 @@ namespace SydaVia.Forms
             {
                 if (in_type == DesignPrint_Config._Def_direction_direction_N2N)
                 {
-                    ret = _dataRowMax / _DirectionMax;
-                    ret = ret * _DirectionMax < _dataRowMax ? ret + 1 : ret;
+                    ret = (_dataRowMax + 1) / _DirectionMax;
+                    ret = ret * _DirectionMax < _dataRowMax + 1 ? ret + 1 : ret;
                     if (ret < 0)
                     {
                         ret = 0;
@@ -919,7 +920,7 @@ namespace SydaVia.Forms
                 }
                 else
                 {
-                    ret = _dataRowMax;
+                    ret = _dataRowMax + 1;
                 }
             }
             catch
@@ -939,7 +940,7 @@ namespace SydaVia.Forms
             if (_dCfg._direction == DesignPrint_Config._Def_direction_direction_N2N)
             {
                 int startRow = in_page * _DirectionMax;
-                if (startRow < _dataRowMax)
+                if (startRow <= _dataRowMax)
                 {
                     _prevIndex = in_page;
                     toDesignPrintN2N.runOne(_dCfg, startRow + 2);
@@ -948,7 +949,7 @@ namespace SydaVia.Forms
             }
             else
             {
-                if (in_page < _dataRowMax)
+                if (in_page <= _dataRowMax)
                 {
                     _prevIndex = in_page;
                     toDesignPrint.runOne(_dCfg, _prevIndex + 2);
@@ -1209,7 +1210,7 @@ namespace SydaVia.Forms
         private void button_OK_Click(object sender, EventArgs e)
         {
 
-            if (_editMode == comm._Def_Edit_Mode_Edit && this._dpjFileFullPathName == "" && this._dpjFileFullPathName == null)
+            if (_editMode == comm._Def_Edit_Mode_Edit && (this._dpjFileFullPathName == "" || this._dpjFileFullPathName == null))
             {
                 System.Windows.Forms.MessageBox.Show(this, "Save your project");
                 return;
@@ -1350,7 +1351,7 @@ namespace SydaVia.Forms
             }
             else
             {
-                f1._maxNumber = _dataRowMax;
+                f1._maxNumber = _dataRowMax + 1;
             }
             // A maximum below 1 leaves nothing to preview. The counts are set by getMaxValues on
             // save and open, so the save prompt comes first when the project is unsaved.
