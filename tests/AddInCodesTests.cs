@@ -53,22 +53,17 @@ namespace ZenneVel.Tests
                 return new BarcodeReader { Options = { TryHarder = true } }.Decode(bmp)?.Text;
         }
 
-        [Fact]
-        public void AiXmlConv_WritesOneVariablePerChosenColumn_OneDataSetPerRow_AndTheCsv()
+        /// <summary>The AiXML pane converts the sheet to .xml and .csv in a new folder, each column set up by in_setup.</summary>
+        private static XmlDocument AiXmlConvert(object[][] in_rows, Action<evneZo.ExcelColumnItem> in_setup, out string out_dir)
         {
-            string dir = Ui.TempDir();
+            string dir = out_dir = Ui.TempDir();
             Ui.Run(() =>
             {
-                var addIn = AddIn.Start(new[] {
-                    new object[] { "name", "code", "memo" },
-                    new object[] { "Kim", "A1", "tea & cake" },
-                    new object[] { "Lee", "B2", "<b>" },
-                    new object[] { "Park", "C3", "x" } });
-                var panel = addIn.Panel<UserControl_AiXML_conv>();
+                var panel = AddIn.Start(in_rows).Panel<UserControl_AiXML_conv>();
                 F<ComboBox>(panel, "comboBox_DataSheet").SelectedIndex = 0;
                 var items = F<evneZo.ExcelColumnList>(panel, "_columnProcessInfoList").ColumnList;
-                Assert.Equal(new[] { "name", "code", "memo" }, items.Select(i => i.column));
-                foreach (var item in items) { item.process = item.column != "code"; item.image = false; }
+                Assert.Equal(in_rows[0], items.Select(i => i.column));
+                items.ForEach(in_setup);
                 Text(panel, "textBox_SavePath", dir);
                 F<UIToolbox.CheckGroupBox>(panel, "checkGroupBox_outputFileType").Checked = false;
                 F<UIToolbox.CheckGroupBox>(panel, "checkGroupBox_Layout").Checked = false;
@@ -76,9 +71,20 @@ namespace ZenneVel.Tests
                 F<CheckBox>(panel, "checkBox_saveIN").Checked = true;
                 Click(panel, "button_OK");
             }, PressOk);
-
             var doc = new XmlDocument { XmlResolver = null };
             doc.Load(new XmlTextReader(Path.Combine(dir, "book.xlsx.xml")) { DtdProcessing = DtdProcessing.Parse, XmlResolver = null });
+            return doc;
+        }
+
+        [Fact]
+        public void AiXmlConv_WritesOneVariablePerChosenColumn_OneDataSetPerRow_AndTheCsv()
+        {
+            var doc = AiXmlConvert(new[] {
+                new object[] { "name", "code", "memo" },
+                new object[] { "Kim", "A1", "tea & cake" },
+                new object[] { "Lee", "B2", "<b>" },
+                new object[] { "Park", "C3", "x" } }, item => { item.process = item.column != "code"; item.image = false; }, out string dir);
+
             Assert.Equal(new[] { "name", "memo" }, doc.SelectNodes("//*[local-name()='variable']").Cast<XmlElement>().Select(e => e.GetAttribute("varName")));
             var sets = doc.SelectNodes("//*[local-name()='sampleDataSet']").Cast<XmlElement>().ToList();
             Assert.Equal(new[] { "Kim", "Lee", "Park" }, sets.Select(s => s.GetAttribute("dataSetName")));
@@ -276,31 +282,15 @@ namespace ZenneVel.Tests
         [Fact]
         public void AiXmlConv_AmpersandLineBreakAndEmptyCells_GiveXmlThatParses_AndCsvRowsOfTheHeadersWidth()
         {
-            string dir = Ui.TempDir();
-            Ui.Run(() =>
+            var doc = AiXmlConvert(new[] {
+                new object[] { "name", "memo", "img", "code" },
+                new object[] { "Kang & Co", "line1\nline2", "a.jpg", "A1" },
+                new object[] { "Lee", null, "b.jpg", "B2" } }, item =>
             {
-                var addIn = AddIn.Start(new[] {
-                    new object[] { "name", "memo", "img", "code" },
-                    new object[] { "Kang & Co", "line1\nline2", "a.jpg", "A1" },
-                    new object[] { "Lee", null, "b.jpg", "B2" } });
-                var panel = addIn.Panel<UserControl_AiXML_conv>();
-                F<ComboBox>(panel, "comboBox_DataSheet").SelectedIndex = 0;
-                foreach (var item in F<evneZo.ExcelColumnList>(panel, "_columnProcessInfoList").ColumnList)
-                {
-                    item.process = true;
-                    item.image = item.column == "img";
-                    item.pathString._Text = item.image ? "/pics" : "";
-                }
-                Text(panel, "textBox_SavePath", dir);
-                F<UIToolbox.CheckGroupBox>(panel, "checkGroupBox_outputFileType").Checked = false;
-                F<UIToolbox.CheckGroupBox>(panel, "checkGroupBox_Layout").Checked = false;
-                F<CheckBox>(panel, "checkBox_saveAI").Checked = true;
-                F<CheckBox>(panel, "checkBox_saveIN").Checked = true;
-                Click(panel, "button_OK");
-            }, PressOk);
-
-            var doc = new XmlDocument { XmlResolver = null };
-            doc.Load(new XmlTextReader(Path.Combine(dir, "book.xlsx.xml")) { DtdProcessing = DtdProcessing.Parse, XmlResolver = null });
+                item.process = true;
+                item.image = item.column == "img";
+                item.pathString._Text = item.image ? "/pics" : "";
+            }, out string dir);
             var sets = doc.SelectNodes("//*[local-name()='sampleDataSet']").Cast<XmlElement>().ToList();
             Assert.Equal("Kang & Co", sets[0].GetAttribute("dataSetName"));
             Assert.Equal(new[] { "line1", "line2" }, sets[0]["memo"].ChildNodes.Cast<XmlNode>().Select(n => n.InnerText));
