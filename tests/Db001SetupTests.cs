@@ -170,7 +170,7 @@ namespace ZenneVel.Tests
                     var boxes = f.Controls.OfType<TextBox>().ToList();
                     boxes[0].Text = "ABCD-EFGH-IJKL";
                     boxes[1].Text = "tester";
-                    WithText<Button>(f, "Register").PerformClick();
+                    Click(f, "button_Register");
                 }
                 return true;
             });

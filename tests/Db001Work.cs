@@ -129,7 +129,7 @@ namespace ZenneVel.Tests
             else typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(item, new object[] { EventArgs.Empty });
         }
 
-        /// <summary>A control found by its type and text (for the forms built in code without names).</summary>
+        /// <summary>A control found by its type and text (a control built at run time without a name, or a button by its caption).</summary>
         public static T WithText<T>(Control in_Parent, string in_Text) where T : Control
         {
             foreach (Control c in in_Parent.Controls)

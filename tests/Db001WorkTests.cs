@@ -38,7 +38,7 @@ namespace ZenneVel.Tests
                     var grid = Field<DataGridView>(f, "dataGridView_Condition");
                     foreach (DataGridViewRow r in grid.Rows)
                         if ((string)r.Cells[0].Value == "CITY") r.Cells[2].Value = "Seoul";
-                    WithText<Button>(f, "Search").PerformClick();
+                    Click(f, "button_Search");
                     return true;
                 }
                 if (f is Form_Search_Result res)
@@ -58,7 +58,7 @@ namespace ZenneVel.Tests
                 if (f is Form_InsertModifyDelete d)
                 {
                     if (d.Text == "Modify") WithText<TextBox>(d, "30").Text = "31";   // Kim's AGE
-                    WithText<Button>(d, d.Text).PerformClick();
+                    WithText<Button>(d, d.Text).PerformClick();   // OK reads as the action
                     return false;
                 }
                 return true;
@@ -83,7 +83,7 @@ namespace ZenneVel.Tests
             Run(() => Click(Main(db), "searchDirectList_ToolStripMenuItem"), f =>
             {
                 opened.Add(f.GetType().Name);
-                if (f is Form_DB_Search_ListView) WithText<Button>(f, "Search").PerformClick();
+                if (f is Form_DB_Search_ListView) Click(f, "button_Search");
                 else if (f is Form_Search_Result) Click(f, "button_Insert");
                 else if (f is Form_Add_Main) Click(f, "button_Add_Direct_ListView");
                 else if (f is Form_DB_Insert_ListView)
@@ -166,7 +166,7 @@ namespace ZenneVel.Tests
                 if (f is Form_DB_Search_Form)
                 {
                     box(Field<Panel>(f, "panel_Form"), "NAME").Text = "Lee";
-                    WithText<Button>(f, "Search").PerformClick();
+                    Click(f, "button_Search");
                     return true;
                 }
                 if (f is Form_Search_Result res)
