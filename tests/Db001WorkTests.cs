@@ -25,6 +25,9 @@ namespace ZenneVel.Tests
         public void ListSearch_FindsRows_ModifiesDeletesAndExportsThem()
         {
             string db = Make();
+            // A one-day range takes in a bare imported date and a time on that day.
+            Rows(db, "alter table card add column INDATE DATETIME");
+            Rows(db, "update card set INDATE = case NAME when 'Kim' then '2024-06-20' when 'Park' then '2024-06-20 13:45:00' else '2024-06-21' end");
             string xlsx = Path.Combine(Ui.TempDir(), "found.xlsx");
             var found = new List<string>();
             Run(() =>
@@ -37,7 +40,10 @@ namespace ZenneVel.Tests
                 {
                     var grid = Field<DataGridView>(f, "dataGridView_Condition");
                     foreach (DataGridViewRow r in grid.Rows)
+                    {
                         if ((string)r.Cells[0].Value == "CITY") r.Cells[2].Value = "Seoul";
+                        if ((string)r.Cells[0].Value == "INDATE") r.Cells[2].Value = "2024-06-20 ~ 2024-06-20";
+                    }
                     Click(f, "button_Search");
                     return true;
                 }
@@ -103,6 +109,7 @@ namespace ZenneVel.Tests
         public void DesignForm_AddsAControl_SavesTheSearchFormInDbForm_AndLoadsItAgain()
         {
             string db = Make();
+            Rows(db, "alter table card add column INDATE DATETIME");
             int designed = 0;
             var loaded = new List<string>();
             Run(() =>
@@ -124,16 +131,17 @@ namespace ZenneVel.Tests
                     typeof(Form_QueryForm_Design).GetMethod("pnControls_DragDrop", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                         .Invoke(f, new object[] { canvas, drop });
                     designed = designControls(canvas).Count;
+                    Assert.Equal("INDATE", designControls(canvas).OfType<DateTimePicker>().Cast<SydaVia.AiXML.Interface_ValueComm_DesignForm>().Single().getDbFieldName());
                     Click(f, "tool_SaveForm");
                 }
                 else loaded = designControls(canvas).Select(c => ((SydaVia.AiXML.Interface_ValueComm_DesignForm)c).getDbFieldName()).ToList();
                 return true;
             });
-            // Three labels and three boxes made from the table's fields, and the dropped box; each
-            // box is bound to its field.
-            Assert.Equal(7, designed);
-            Assert.Equal(new[] { "AGE", "CITY", "NAME", "NAME" }, loaded.Where(n => n != "").OrderBy(n => n));
-            Assert.Equal(7, loaded.Count);
+            // Four labels, three boxes and a date picker made from the table's fields, and the
+            // dropped box; each input is bound to its field.
+            Assert.Equal(9, designed);
+            Assert.Equal(new[] { "AGE", "CITY", "INDATE", "NAME", "NAME" }, loaded.Where(n => n != "").OrderBy(n => n));
+            Assert.Equal(9, loaded.Count);
             Assert.Contains("Save Design form data ...... OK!", Ui.Messages);
             Assert.Null(DesignComm.Load_FormXML_DB(db, TableName, evneZo.comm._Def_DesignForm_DB_ActionDB_ADD));
         }

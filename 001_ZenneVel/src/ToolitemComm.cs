@@ -148,8 +148,7 @@ namespace ZenneVel
             aDt.Font = new System.Drawing.Font("NativePrinterFontA", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             aDt.Location = in_Location;
             aDt.Name = _strControlName;
-            // The initial text is the current time, formatted with the current culture.
-            aDt.Text = System.DateTime.Now.ToString();
+            aDt.Value = System.DateTime.Now;
 
 
             setEvents(aDt, in_Events);

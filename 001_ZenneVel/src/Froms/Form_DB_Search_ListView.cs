@@ -92,14 +92,16 @@ namespace ZenneVel.Froms
         }
 
         /// <summary>
-        /// Dates are compared as the text "yyyy-MM-dd HH:mm:ss" the program stores; the end of a
-        /// range given without a time runs to the end of that day.
+        /// Dates are compared as the text "yyyy-MM-dd HH:mm:ss" the program stores; a range given
+        /// without a time runs from the start of its first day (bare dates included, as "yyyy-MM-dd")
+        /// to the end of its last.
         /// </summary>
         private static object toValue(string in_Text, bool in_isDate, bool in_isRangeEnd)
         {
             DateTime d;
             if (in_isDate && DateTime.TryParse(in_Text, CultureInfo.CurrentCulture, DateTimeStyles.None, out d))
             {
+                if (!in_isRangeEnd && d.TimeOfDay == TimeSpan.Zero) return d.ToString("yyyy-MM-dd");
                 if (in_isRangeEnd && d.TimeOfDay == TimeSpan.Zero) d = d.AddDays(1).AddSeconds(-1);
                 return d.ToString("yyyy-MM-dd HH:mm:ss");
             }
@@ -130,10 +132,12 @@ namespace ZenneVel.Froms
                         MessageBox.Show("No data found");
                         return;
                     }
-                    Form_Search_Result f = new Form_Search_Result(config);
-                    f._QueryValues = values.ToArray();
-                    f.ActionDesignMode = in_FormType;
-                    f.ShowDialog(in_Owner);
+                    using (Form_Search_Result f = new Form_Search_Result(config))
+                    {
+                        f._QueryValues = values.ToArray();
+                        f.ActionDesignMode = in_FormType;
+                        f.ShowDialog(in_Owner);
+                    }
                 }
                 finally
                 {
