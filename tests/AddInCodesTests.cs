@@ -285,7 +285,7 @@ namespace ZenneVel.Tests
             var doc = AiXmlConvert(new[] {
                 new object[] { "name", "memo", "img", "code" },
                 new object[] { "Kang & Co", "line1\nline2", "a.jpg", "A1" },
-                new object[] { "Lee", null, "b.jpg", "B2" } }, item =>
+                new object[] { "O'Brien · Lee", null, "b&c.jpg", "B2" } }, item =>
             {
                 item.process = true;
                 item.image = item.column == "img";
@@ -294,9 +294,11 @@ namespace ZenneVel.Tests
             var sets = doc.SelectNodes("//*[local-name()='sampleDataSet']").Cast<XmlElement>().ToList();
             Assert.Equal("Kang & Co", sets[0].GetAttribute("dataSetName"));
             Assert.Equal(new[] { "line1", "line2" }, sets[0]["memo"].ChildNodes.Cast<XmlNode>().Select(n => n.InnerText));
+            Assert.Equal("O'Brien · Lee", sets[1]["name"].InnerText);
+            Assert.EndsWith("/pics/b&c.jpg", sets[1]["img"].InnerText);
 
             // Every row has the header's four fields: the empty cell as "", the image column's full path.
-            Assert.Equal("name,memo,@img,code\n\"Kang & Co\",\"line1\nline2\",\"/pics/a.jpg\",\"A1\"\n\"Lee\",\"\",\"/pics/b.jpg\",\"B2\"\n",
+            Assert.Equal("name,memo,@img,code\n\"Kang & Co\",\"line1\nline2\",\"/pics/a.jpg\",\"A1\"\n\"O'Brien · Lee\",\"\",\"/pics/b&c.jpg\",\"B2\"\n",
                 File.ReadAllText(Path.Combine(dir, "book.xlsx.csv")).Replace("\r\n", "\n"));
         }
 

@@ -125,19 +125,25 @@ namespace ZenneVel.Tests
             });
         }
 
-        [Fact]
-        public void SeparatePdfs_OneToOne_AnEmptyNameCellTakesItsOwnRowNumber()
+        /// <summary>
+        /// Named by the code column (the first column's empty cell ends N:N's data): 1:1 (direction 0)
+        /// names the file of an empty cell after its row, N:N (direction 1, two records a page) after its set.
+        /// </summary>
+        [Theory]
+        [InlineData(0, new[] { "B2" }, new[] { "2.pdf", "A2.pdf", "A3.pdf" })]
+        [InlineData(1, new[] { "B2", "B3" }, new[] { "1.pdf", "A3.pdf" })]
+        public void SeparatePdfs_AnEmptyNameCellTakesItsOwnRunningNumber(int in_direction, string[] in_cells, string[] in_files)
         {
             string dir = Ui.TempDir();
             Ui.Run(() =>
             {
-                var panel = setUp(dir, DesignPrint_Config._Def_direction_direction_12N, new[] { "B2" }, out Worksheet design);
-                design.Parent.Worksheets["Sheet1"].Cells[2, 1].Value = "";
+                var panel = setUp(dir, in_direction, in_cells, out Worksheet design);
+                design.Parent.Worksheets["Sheet1"].Cells[2, 2].Value = "";
                 Get<CheckBox>(panel, "checkBox_PDF_MergeFileName").Checked = false;
-                Get<ComboBox>(panel, "comboBox_FileName_Column").SelectedItem = "name";
+                Get<ComboBox>(panel, "comboBox_FileName_Column").SelectedItem = "code";
                 Get<Button>(panel, "button_OK").PerformClick();
             }, closeProcess);
-            Assert.Equal(new[] { "2.pdf", "Lee.pdf", "Park.pdf" }, Directory.GetFiles(dir, "*.pdf").Select(Path.GetFileName).OrderBy(f => f));
+            Assert.Equal(in_files, Directory.GetFiles(dir, "*.pdf").Select(Path.GetFileName).OrderBy(f => f));
         }
     }
 }

@@ -442,10 +442,8 @@ namespace evneZo{
             twoLetterTable.Add("<", "&lt;");        // chevron left = <
             twoLetterTable.Add(">", "&gt;");        // chevron right = >
             twoLetterTable.Add("\"", "&quot;");
-            // The apostrophe becomes a typographic left quote entity, so the text does not
-            // round-trip back to "'".
-            twoLetterTable.Add("'", "&lsquo;");
-            twoLetterTable.Add("·", "&middot;");
+            twoLetterTable.Add("'", "&apos;");
+            twoLetterTable.Add("·", "&#183;");
             // Dictionary order follows insertion order here, and "&" must be replaced first; if it
             // ran later it would re-escape the ampersands of entities already inserted, e.g. "<"
             // would become "&amp;lt;".

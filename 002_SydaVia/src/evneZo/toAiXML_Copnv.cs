@@ -715,11 +715,11 @@ namespace evneZo
                 sData = in_writeData.Replace('\\', '/');
             }
 
+            // Special characters are replaced first (not inside CDATA), so the inserted tags stay intact.
+            if (!in_fCdata) sData = comm.ReplaceSpecialString(sData);
             if (in_fPtag)
             {
-                // Each newline in a text value starts a new paragraph. Special characters are
-                // replaced first, so the inserted tags stay intact.
-                sData = comm.ReplaceSpecialString(sData);
+                // Each newline in a text value starts a new paragraph.
                 sData = sData.Replace("\n", "</p><p>");
                 sData = "<p>" + sData + "</p>";
             }
@@ -770,10 +770,10 @@ namespace evneZo
                 sData = in_writeData.Replace('\\', '/');
             }
 
+            if (!in_fCdata) sData = comm.ReplaceSpecialString(sData);
             if (in_fPtag)
             {
                 sData = sData.Replace("\n", "</p><p>");
-                sData = comm.ReplaceSpecialString(sData);
                 sData = "<p>" + sData + "</p>";
             }
 

@@ -1506,10 +1506,10 @@ namespace evneZo
             }
 
 
+            if (!in_fCdata) buf = comm.ReplaceSpecialString(buf);
             if (in_fPtag)
             {
                 buf = buf.Replace("\n", "</p><p>");
-                buf = comm.ReplaceSpecialString(buf);
 
                 buf = "<p>" + buf + "</p>";
             }

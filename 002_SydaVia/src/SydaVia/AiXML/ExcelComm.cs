@@ -388,7 +388,7 @@ namespace SydaVia.AiXML
             }
 
             // Emptiness is judged from the first cell of the first row only; other cells are not
-            // checked. Convert.ToString gives "" for an empty cell, not null.
+            // checked. Convert.ToString of an empty (dynamic null) cell gives null, not "".
             if (string.IsNullOrEmpty(in_dataList[0,0]))
             {
                 return true;

@@ -203,7 +203,7 @@ namespace SydaVia.AiXML
                                 if (columnNames[i] == in_dCfg._FileName_Column)
                                 {
                                     outFileName = stringData[0, i];
-                                    if (outFileName == "") outFileName = sunbun.ToString();
+                                    if (string.IsNullOrEmpty(outFileName)) outFileName = sunbun.ToString();
                                 }
                             }
                         }

@@ -41,7 +41,8 @@ namespace evneZo.images
                 g.Clear(Color.Transparent);
             }
 
-            bm.Save(in_Path, System.Drawing.Imaging.ImageFormat.Png);
+            using (FileStream fs = new FileStream(in_Path, FileMode.Create))
+                bm.Save(fs, System.Drawing.Imaging.ImageFormat.Png);
 
 
             return f_ret;
