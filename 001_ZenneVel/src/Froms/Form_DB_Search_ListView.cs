@@ -101,8 +101,11 @@ namespace ZenneVel.Froms
             DateTime d;
             if (in_isDate && DateTime.TryParse(in_Text, CultureInfo.CurrentCulture, DateTimeStyles.None, out d))
             {
-                if (!in_isRangeEnd && d.TimeOfDay == TimeSpan.Zero) return d.ToString("yyyy-MM-dd");
-                if (in_isRangeEnd && d.TimeOfDay == TimeSpan.Zero) d = d.AddDays(1).AddSeconds(-1);
+                if (d.TimeOfDay == TimeSpan.Zero)
+                {
+                    if (!in_isRangeEnd) return d.ToString("yyyy-MM-dd");
+                    d = d.AddDays(1).AddSeconds(-1);
+                }
                 return d.ToString("yyyy-MM-dd HH:mm:ss");
             }
             return in_Text;
