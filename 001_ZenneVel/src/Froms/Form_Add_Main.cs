@@ -32,7 +32,7 @@ namespace ZenneVel.Froms
             else
                 Thread.CurrentThread.CurrentUICulture = new CultureInfo("ko-KR");
 
-            _myResource = new ResourceManager(this.ToString(), typeof(Form_Add_Main).Assembly);
+            _myResource = new ResourceManager(typeof(Form_Add_Main).FullName, typeof(Form_Add_Main).Assembly);
         }
         public void initDB()
         {
