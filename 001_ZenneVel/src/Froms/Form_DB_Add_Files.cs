@@ -40,7 +40,7 @@ namespace ZenneVel.Froms
                 Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("ko-KR");
             }
 
-            _myResource = new System.Resources.ResourceManager(this.ToString(), typeof(Form_DB_Add_Files).Assembly);
+            _myResource = new System.Resources.ResourceManager(typeof(Form_DB_Add_Files).FullName, typeof(Form_DB_Add_Files).Assembly);
         }
         #endregion
         //-------------------------------------------------------------------------------
