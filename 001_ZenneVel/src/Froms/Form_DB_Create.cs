@@ -86,6 +86,7 @@ namespace ZenneVel.Froms
             _mCfg = new mainConfig();
 
             InitializeComponent();
+            this.FormClosing += new FormClosingEventHandler(Form_ToSQLite_FormClosing);
             
             // The type names must be in the list before setVal runs, because setVal picks the
             // saved type with FindString.
@@ -547,14 +548,15 @@ namespace ZenneVel.Froms
                 }
                 else if (in_positionType == Form_InsertField._Def_InsertPos_next)
                 {
-                    // The row count is read again on every pass, so a row inserted here is also
-                    // visited. Every row whose name matches gets a new row right after it, and if
-                    // no row matches, nothing is inserted.
+                    // The loop stops after the first insert, so a row inserted here is not
+                    // visited. The first row whose name matches gets a new row right after it, and
+                    // if no row matches, nothing is inserted.
                     for (int i = 0; i < table_FieldColumn.TableModel.Rows.Count; i++)
                     {
                         if (table_FieldColumn.TableModel.Rows[i].Cells[1].Text == in_InsertNextPosFieldName)
                         {
                             insertRowtoFieldList(i + 1, in_name, in_type, in_datatype, in_positionType, in_InsertNextPosFieldName);
+                            break;
                         }
                     }
                 }
