@@ -227,6 +227,10 @@ namespace ZenneVel.Froms
                 SQLiteComm.setFieldType(retItems, this._fieldInfo);
                 actionToDB(retItems);
             }
+            else
+            {
+                this.Close();
+            }
         }
 
         protected override void Dispose(bool disposing)
