@@ -113,12 +113,23 @@ namespace ZenneVel.Froms
                 this._mCfg._defaultWorkTableName = this.textBox_Table_Name.Text;
                 this._mCfg.SaveConfig();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, "failed because " + ex.Message + " , please try again later.");
+                throw;
+            }
         }
 
         private void Save_Click(object sender, EventArgs e)
         {
-            this.SaveConfig();
+            try
+            {
+                this.SaveConfig();
+            }
+            catch
+            {
+                return;
+            }
             // The UI culture is set only when a form is constructed, so a new language takes
             // effect only after a restart. The prompt appears only when the saved index differs
             // from the one loaded.
