@@ -48,6 +48,7 @@ namespace ZenneVel.Froms
             // A config without query results gives an empty table with no columns and no count
             // text.
             if ( _config.listQueryResult == null ) return;
+            table_Search.ColumnModel.Columns.Clear();
             foreach ( string f in _config.listQueryResult._FieldNames )
             {
                 // Column width is 16 px per character of the field name, e.g. "NAME" gives 64 px.
