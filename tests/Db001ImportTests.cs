@@ -25,11 +25,13 @@ namespace ZenneVel.Tests
             string xml = SourceFile(dir, "people.xml", "<records><record><name>Park</name><code>C3</code></record><record><name>Kang</name><code>D4</code></record></records>");
             string excel = Xlsx(dir, "people.xlsx", new object[] { "name", "code" }, new object[] { "Choi", "E5" }, new object[] { "Jung", "F6" });
             string ai = AiXml(dir);
+            int aiPicks = 0;
             Run(() =>
             {
                 var main = Main(db, "people");
                 Click(main, "addCSV_ToolStripMenuItem");
                 Click(main, "addXML_ToolStripMenuItem");
+                Click(main, "addAiXML_ToolStripMenuItem");
                 Click(main, "addAiXML_ToolStripMenuItem");
                 Click(main, "button_Registration");
                 main.Close();
@@ -37,7 +39,12 @@ namespace ZenneVel.Tests
             {
                 if (f is Form_Select_CSV) pick(f, csv);
                 else if (f is Form_Select_XML) pick(f, xml);
-                else if (f is Form_Select_AiXML) pick(f, ai);
+                else if (f is Form_Select_AiXML)
+                {
+                    // The second pick loads the file, then its path is changed to a missing one: OK adds nothing.
+                    if (aiPicks++ == 1) TypeEnter(Field<TextBox>(f, "textBox_DB_Name"), ai);
+                    pick(f, aiPicks == 1 ? ai : ai + ".missing");
+                }
                 else if (f is Form_Add_Main) Click(f, "button_add_Excel");   // the hub starts on the working DB and table
                 else if (f is Form_Select_Excel)
                 {

@@ -77,6 +77,8 @@ namespace ZenneVel.Froms
             // empty.
             table_Field.TableModel.Rows.Clear();
             table_Data.TableModel.Rows.Clear();
+            _Columnlist = null;
+            _DataList = null;
             if ( !File.Exists(in_FileName) )
             {
                 Cursor = Cursors.Default;
@@ -130,11 +132,15 @@ namespace ZenneVel.Froms
 
 
             }
-            catch { }
+            catch
+            {
+                _Columnlist = null;
+                _DataList = null;
+            }
 
             finally
             {
-                // Runs on every exit from the try, including errors that the empty catch swallows.
+                // Runs on every exit from the try, including errors that the catch swallows.
                 Cursor = Cursors.Default;
             }
 
