@@ -106,6 +106,7 @@ namespace ZenneVel.Froms
                 }
 
                 table_Data.ColumnModel = new XPTable.Models.ColumnModel(tc);
+                table_Data.TableModel.Rows.Clear();
 
                 _DataList = SydaVia.AiXML.XmlComm.getDataList(in_FileName);
 
