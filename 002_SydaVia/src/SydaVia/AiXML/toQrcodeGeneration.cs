@@ -79,10 +79,16 @@ namespace SydaVia.AiXML
                 try
                 {
                     string _qrcodeData = "";
+                    for (int k = 0; k < tempData.Length; k++)
+                    {
+                        if (Array.IndexOf(in_Config._QRcodeKeys, columnNames[k]) > -1)
+                        {
+                            _qrcodeData = (tempData[k] == null) ? "" : tempData[k].Trim();
+                        }
+                    }
 
-                    // The data cell must come before the target column, because _qrcodeData is
-                    // read when the target column is reached. Otherwise the previous value, or an
-                    // empty one, is encoded.
+                    // The data cell is read before the loop, so the target column may come
+                    // before or after it in the sheet.
                     for (int i = 0; i < tempData.Length; i++)
                     {
                         string cell_data = tempData[i];
