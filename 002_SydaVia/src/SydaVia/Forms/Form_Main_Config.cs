@@ -87,8 +87,8 @@ namespace SydaVia.Forms
 
         private void SaveConfig()
         {
-            // Any failure is swallowed and Save_Click still closes the window. _mCfg fields
-            // assigned before the failure keep their new values.
+            // Any failure is reported to the user and passed on, so Save_Click keeps the window
+            // open. _mCfg fields assigned before the failure keep their new values.
             try
             {
                 _mCfg._LanguageType = comboBox_Language.SelectedIndex;
@@ -98,13 +98,24 @@ namespace SydaVia.Forms
 
                 _mCfg.SaveConfig();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, "failed because " + ex.Message + " , please try again later.");
+                throw;
+            }
 
         }
 
         private void Save_Click(object sender, EventArgs e)
         {
-            SaveConfig();
+            try
+            {
+                SaveConfig();
+            }
+            catch
+            {
+                return;
+            }
 
             newValue_Language = _mCfg._LanguageType;
 
