@@ -103,7 +103,7 @@ namespace ZenneVel.Tests
             string dir = Ui.TempDir();
             Ui.Run(() =>
             {
-                var panel = setUp(dir, DesignPrint_Config._Def_direction_direction_N2N, new[] { "C4", "C5" }, out _);
+                var panel = setUp(dir, DesignPrint_Config._Def_direction_direction_N2N, new[] { "C4", "C5" }, out Worksheet design);
                 Get<ToolStripButton>(panel, "toolStripButton_Save").PerformClick();
                 Assert.True(File.Exists(Path.Combine(dir, "job.dpj")));
                 // Change the pane, then reopen the project: it brings the saved settings back.
@@ -122,6 +122,12 @@ namespace ZenneVel.Tests
                 ListViewItem row = Get<ListView>(panel, "listViewEx_List").Items[0];
                 Assert.Equal("C4,C5", row.SubItems[2].Text);
                 Assert.Equal("2", row.SubItems[4].Text);
+                // Its design sheet renamed, the project still opens, with no design sheet chosen.
+                design.Name = "renamed";
+                Get<ToolStripButton>(panel, "toolStripButton_reload").PerformClick();
+                Get<ComboBox>(panel, "comboBox_DesignSheet").SelectedItem = "renamed";
+                panel.openProject(Path.Combine(dir, "job.dpj"));
+                Assert.Null(Get<ComboBox>(panel, "comboBox_DesignSheet").SelectedItem);
             });
         }
 

@@ -349,6 +349,11 @@ namespace SydaVia.Forms
                 if (this._dpjFileFullPathName == "")
                 {
                     button_Save_Click(this, null);
+                    if (this._dpjFileFullPathName == "")
+                    {
+                        return false;
+                    }
+                    fileName = this._dpjFileFullPathName;
                 }
                 else
                 {
@@ -493,7 +498,7 @@ namespace SydaVia.Forms
              comboBox_Printer.SelectedIndex = comboBox_Printer.Items.IndexOf(_dCfg._PrinterName);
 
             // Called directly so the PDF and Print group boxes follow the loaded output type even
-            // when the index did not change. It needs comboBox_output to have a selection.
+            // when the index did not change. With no selection the group boxes are left as they are.
             comboBox_output_SelectedIndexChanged(null, null);
 
 
@@ -612,8 +617,11 @@ namespace SydaVia.Forms
             modifyDestnationPos = true;
             initConfigList();
             
-            _dCfg._Worksheet_data = ActivateWorksheetByName(comboBox_DataSheet.SelectedItem.ToString());
-            _dCfg._Worksheet_data_name = comboBox_DataSheet.SelectedItem.ToString();
+            if (comboBox_DataSheet.SelectedItem != null)
+            {
+                _dCfg._Worksheet_data = ActivateWorksheetByName(comboBox_DataSheet.SelectedItem.ToString());
+                _dCfg._Worksheet_data_name = comboBox_DataSheet.SelectedItem.ToString();
+            }
                
             _editMode = comm._Def_Edit_Mode_Edit;
 
@@ -622,8 +630,11 @@ namespace SydaVia.Forms
         private void comboBox_DesignSheet_SelectedIndexChanged(object sender, EventArgs e)
         {
             modifyDestnationPos = true;
-            _dCfg._Worksheet_design = ActivateWorksheetByName(comboBox_DesignSheet.SelectedItem.ToString());
-            _dCfg._Worksheet_design_name = comboBox_DesignSheet.SelectedItem.ToString();
+            if (comboBox_DesignSheet.SelectedItem != null)
+            {
+                _dCfg._Worksheet_design = ActivateWorksheetByName(comboBox_DesignSheet.SelectedItem.ToString());
+                _dCfg._Worksheet_design_name = comboBox_DesignSheet.SelectedItem.ToString();
+            }
 
             _editMode = comm._Def_Edit_Mode_Edit;
         }
@@ -720,6 +731,10 @@ namespace SydaVia.Forms
             
             // Compares the selected item with the literal "PDF"; any other item shows the print
             // options.
+            if (comboBox_output.SelectedItem == null)
+            {
+                return;
+            }
             if (comboBox_output.SelectedItem.ToString() == "PDF")
             {
                 groupBox_PDF_info.Visible = true;
@@ -1414,6 +1429,7 @@ namespace SydaVia.Forms
 
                 modifyDestnationPos = true;
 
+                _WorksheetLists_Obj.Clear();
                 foreach (Worksheet w in _Sheets)
                 {
                     _WorksheetLists_Obj.Add(w);
