@@ -77,8 +77,11 @@ namespace SydaVia
 
                     // Keeps only the text from the first "<svg>" through the end of "</svg>"; the
                     // +6 is the length of "</svg>" so the closing tag is kept. If either tag is
-                    // missing, IndexOf returns -1 and Substring throws, which the IOException
-                    // handler below does not catch.
+                    // missing, nothing is imported and false is returned.
+                    if (fileStart < 0 || fileEnd < fileStart)
+                    {
+                        return false;
+                    }
                     fileData = fileData.Substring(fileStart, (fileEnd - fileStart) + 6);
 
                     // Every '&' and ';' is stripped so entity references in the file no longer
@@ -109,17 +112,15 @@ namespace SydaVia
 
                     int colCnt = 1;
 
-                    // The "dataset" header cell is written only when the configuration asks for
-                    // it; the in_autoInsert_dataset_firsrCol parameter is not read.
+                    // The "dataset" header cell is written, and "dataset" mapped to its column 1,
+                    // only when the configuration asks for it; the in_autoInsert_dataset_firsrCol
+                    // parameter is not read.
                     if (m_config._importAiXML_insertDataset == true)
                     {
                         in_sheet.Cells[1, colCnt].Value = "dataset";
+                        m_varsList.Add(new variables("dataset", "", "", 1, 1));
                         colCnt++;
                     }
-
-                    // "dataset" is always mapped to column 1, so sample rows fill column 1 even
-                    // when no header was written there.
-                    m_varsList.Add(new variables("dataset", "", "", 1, 1));
 
                     // 변수정보 만큼 루프를 돌려 필드 라인에 기입하고 각 노드객체를 기억한다.
                     for (int nodeCnt = 0; nodeCnt < nodesVar.Count; nodeCnt++)
@@ -173,12 +174,12 @@ namespace SydaVia
                 catch (System.IO.IOException e)
                 {
                     Console.WriteLine(e.ToString());
+                    return false;
                 }
 
                 in_sheet.Columns.AutoFit();
 
-                // Returns true on every path that reaches here, including when an IOException was
-                // caught.
+                // Returns true on every path that reaches here.
                 return true;
             }
 
