@@ -61,6 +61,7 @@ namespace evneZo.images
 
                 BitmapImage bitmapImage = new BitmapImage();
                 bitmapImage.BeginInit();
+                bitmapImage.CacheOption = BitmapCacheOption.OnLoad;
                 // Save leaves the stream position at the end, so it is moved back to the start
                 // before WPF reads from it.
                 memory.Seek(0, System.IO.SeekOrigin.Begin);
@@ -765,13 +766,25 @@ namespace evneZo.images
         {
             // Int32Rect.Empty takes the whole bitmap. The source is built from a GDI bitmap handle
             // made from the input.
-            return System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
-                          source.GetHbitmap(),
-                          IntPtr.Zero,
-                          System.Windows.Int32Rect.Empty,
-                          System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
+            IntPtr hBitmap = source.GetHbitmap();
+            try
+            {
+                return System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
+                              hBitmap,
+                              IntPtr.Zero,
+                              System.Windows.Int32Rect.Empty,
+                              System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
+            }
+            finally
+            {
+                DeleteObject(hBitmap);
+            }
 
         }
+
+        [DllImport("gdi32.dll")]
+        [return: MarshalAs(UnmanagedType.Bool)]
+        private static extern bool DeleteObject(IntPtr hObject);
 
 
 
@@ -784,7 +797,10 @@ namespace evneZo.images
                 BitmapEncoder enc = new BmpBitmapEncoder();
                 enc.Frames.Add(BitmapFrame.Create(bitmapsource));
                 enc.Save(outStream);
-                bitmap = new System.Drawing.Bitmap(outStream);
+                using (var tmp = new System.Drawing.Bitmap(outStream))
+                {
+                    bitmap = new System.Drawing.Bitmap(tmp);
+                }
             }
             return bitmap;
         }
