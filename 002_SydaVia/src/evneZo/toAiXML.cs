@@ -303,11 +303,12 @@ namespace evneZo
 
 
                 //cell의 값 읽기.
+                bool isDataSetOpen = false;
                 try
                 {
                     // The first column's value names the data set. It also becomes the barcode and
                     // QR file name, so rows that share a first value write to the same image file.
-                    if (in_Config._outputFile_Adobe_Illustrator) { outputFile_Adobe_Illustrator.Write("\t\t\t\t<v:sampleDataSet dataSetName=\"" + _dataColumns[0] + "\">"); }
+                    if (in_Config._outputFile_Adobe_Illustrator) { outputFile_Adobe_Illustrator.Write("\t\t\t\t<v:sampleDataSet dataSetName=\"" + _dataColumns[0] + "\">"); isDataSetOpen = true; }
 
                     List<string> _lsInDesignCSV = new List<string>();
                     for (int j = 0; j < _dataColumns.Length; j++)
@@ -447,7 +448,7 @@ namespace evneZo
 
                     }
 
-                    if (in_Config._outputFile_Adobe_Illustrator) { outputFile_Adobe_Illustrator.WriteLine("\t\t\t\t\t</v:sampleDataSet>"); }
+                    if (in_Config._outputFile_Adobe_Illustrator) { outputFile_Adobe_Illustrator.WriteLine("\t\t\t\t\t</v:sampleDataSet>"); isDataSetOpen = false; }
 
                     if (in_Config._outputFile_Adobe_InDesign)
                     {
@@ -462,8 +463,13 @@ namespace evneZo
                         outputFile_Adobe_InDesign.WriteLine(wStr);
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    if (isDataSetOpen) { outputFile_Adobe_Illustrator.WriteLine("\t\t\t\t\t</v:sampleDataSet>"); }
+                    noCount++;
+                    isError = true;
+                    if (in_process != null) { in_process.errorMessage = "Error : " + noCount.ToString(); }
+                    errorMsg += ex.Message + ",";
                 }
 
                 // okCount counts every row that was processed, including rows with errors. Errors
@@ -532,12 +538,12 @@ namespace evneZo
                 string _nonpath = comm.make_non_image(in_Config._LayoutPath, comm._Def_non_image);
 
 
-                string _path_dat_LayoutMaultiFile = in_Config._LayoutPath + System.IO.Path.GetFileName(in_FileFullPath) + ".mult.xml";
+                string _path_dat_LayoutMaultiFile = System.IO.Path.Combine(in_Config._LayoutPath, System.IO.Path.GetFileName(in_FileFullPath) + ".mult.xml");
                 StreamWriter _wLayoutFile = null;
 
                 if (in_Config._LayoutFileMake)
                 {
-                    _path_dat_LayoutMaultiFile = in_Config._LayoutPath + System.IO.Path.GetFileName(in_FileFullPath) + ".mult.xml";
+                    _path_dat_LayoutMaultiFile = System.IO.Path.Combine(in_Config._LayoutPath, System.IO.Path.GetFileName(in_FileFullPath) + ".mult.xml");
                 }
 
                 try
@@ -546,6 +552,9 @@ namespace evneZo
                 }
                 catch (System.IO.IOException)
                 {
+                    if (in_process != null) { in_process._isWinClose = true; }
+                    if (in_process != null) { in_process.processMessage = "Open Error : " + _path_dat_LayoutMaultiFile; }
+                    return false;
                 }
 
 
@@ -636,9 +645,9 @@ namespace evneZo
 
 
             //report list에 link 정보를 기록한다.
-            in_process.lastMessage = _report_Adobe_Illustrator;
+            if (in_process != null) { in_process.lastMessage = _report_Adobe_Illustrator; }
 
-            if (in_process._isCalcel)
+            if (in_process != null && in_process._isCalcel)
             {
                 if (in_process != null) { in_process.processMessage = " 작업을 취소 하였습니다."; }
             }
@@ -985,7 +994,8 @@ namespace evneZo
             string tmpData = "";
             if (in_writeData == null || in_writeData.Length <= 0)
             {
-                //csv 파일 만들때 공백은 기록하지 않는다.
+                //csv 파일 만들때 공백은 빈 값으로 기록한다.
+                in_wList.Add("\"\"");
                 return;
             }
             else
@@ -1447,7 +1457,7 @@ namespace evneZo
 
                     return true;
                 }
-                catch (Exception ex) { System.Windows.Forms.MessageBox.Show(ex.Message); }
+                catch (Exception ex) { System.Windows.Forms.MessageBox.Show(ex.Message); return false; }
             }
             catch (Exception)
             {
