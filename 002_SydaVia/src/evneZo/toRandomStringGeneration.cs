@@ -111,12 +111,12 @@ namespace evneZo
                 }
                 catch
                 {
-
+                    return false;
                 }
 #endregion
                 iExcelCount++;
                 SN_count++;
-                Application.DoEvents();
+                System.Windows.Forms.Application.DoEvents();
             }
 
 
