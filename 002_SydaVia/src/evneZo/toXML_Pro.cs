@@ -327,7 +327,7 @@ namespace evneZo
 
                     //<v:sampleDataSet dataSetName="ID"><p>M1233</p></v:sampleDataSet>
                     if (in_Config._outputFile_Adobe_Illustrator)
-                        outputFile_Adobe_Illustrator.Write("\t\t\t\t" + "<v:sampleDataSet dataSetName=\"" + RowData_Buffer[0]
+                        outputFile_Adobe_Illustrator.Write("\t\t\t\t" + "<v:sampleDataSet dataSetName=\"" + System.Security.SecurityElement.Escape(RowData_Buffer[0])
                                               + "\">");
 
 
@@ -521,7 +521,11 @@ namespace evneZo
                 }
                 catch
                 {
+                    ErrorCnt++;
+                    isError = true;
+                    if (in_process != null) in_process.errorMessage = "Error : " + ErrorCnt;
 
+                    errorMemo += "write,";
                 }
                 scnt++;
                 nPos++;
@@ -586,15 +590,15 @@ namespace evneZo
 
                 StreamWriter outputFile_Adobe_Illustrator2 = null;
 
-                // The layout file goes to _LayoutPath joined directly with the sheet file name.
-                // _LayoutPath needs its own trailing separator here, unlike in_LayoutPath below.
-                string outputFileName2 = in_Config._LayoutPath
-                    + Path.GetFileName(in_FileFullPath) + ".mult.xml";
+                // The layout file goes to _LayoutPath joined with the sheet file name.
+                // Path.Combine adds a separator when _LayoutPath lacks one.
+                string outputFileName2 = Path.Combine(in_Config._LayoutPath,
+                    Path.GetFileName(in_FileFullPath) + ".mult.xml");
 
                 if (in_Config._LayoutFileMake)
                 {
-                    outputFileName2 = in_Config._LayoutPath
-                        + Path.GetFileName(in_FileFullPath) + ".mult.xml";
+                    outputFileName2 = Path.Combine(in_Config._LayoutPath,
+                        Path.GetFileName(in_FileFullPath) + ".mult.xml");
                 }
                 try
                 {
@@ -604,6 +608,10 @@ namespace evneZo
                 catch (IOException)
                 {
                     // ERROR
+                    if (in_process != null) in_process._isWinClose = true;
+                    if (in_process != null) in_process.processMessage = "Open Error : " + outputFileName2;
+
+                    return false;
                
                 }
 
@@ -718,10 +726,10 @@ namespace evneZo
 
             // The summary lists each output file and every extra folder that was used, as HTML
             // lines for the final dialog.
-            in_process.lastMessage = OutputFile_HTML;
+            if (in_process != null) in_process.lastMessage = OutputFile_HTML;
 
 
-            if (in_process._isCalcel)
+            if (in_process != null && in_process._isCalcel)
             {
                 if (in_process != null) in_process.processMessage = " 작업을 취소 하였습니다.";
             }
@@ -1150,10 +1158,10 @@ namespace evneZo
 
 
 
-            in_process.lastMessage = HtmlResultMessage;
+            if (in_process != null) in_process.lastMessage = HtmlResultMessage;
 
 
-            if (in_process._isCalcel)
+            if (in_process != null && in_process._isCalcel)
             {
                 if (in_process != null) in_process.processMessage = " 작업을 취소 하였습니다.";
             }
@@ -1365,9 +1373,9 @@ namespace evneZo
 
         /// <summary>
         /// Tells which columns are written as image file references rather than text. Copy, move
-        /// and fixed are checked as an else-if chain, so only the first enabled mode's key list
-        /// counts. This matches the branch order in run, so a column's header type agrees with how
-        /// its cells are written.
+        /// and fixed key lists are checked for every enabled mode, since run writes a file path for
+        /// a column matched by any of them, so a column's header type agrees with how its cells
+        /// are written.
         /// </summary>
         private static bool isKey_ns_vars(aixmlConfig in_Config, string in_value)
         {
@@ -1386,7 +1394,7 @@ namespace evneZo
                         return true;
                     }
                 }
-                else if (in_Config._imageMove)
+                if (in_Config._imageMove)
                 {
 
                     if (Array.IndexOf(in_Config._imgMoveKeys, in_value) > -1)
@@ -1394,7 +1402,7 @@ namespace evneZo
                         return true;
                     }
                 }
-                else if (in_Config._imageFixed)
+                if (in_Config._imageFixed)
                 {
                     if (Array.IndexOf(in_Config._imgFixedKeys, in_value) > -1)
                     {
