@@ -222,6 +222,26 @@ namespace ZenneVel.Tests
         }
 
         [Fact]
+        public void BarcodeAndQRcode_SaveColumnsLeftOfTheKey_GetTheRowsCode()
+        {
+            ThisAddIn addIn = null;
+            Ui.Run(() =>
+            {
+                addIn = AddIn.Start(new[] { new object[] { "GenBarcode", "GenQrcode", "barcode", "barcodeFile" },
+                    new object[] { null, null, "A100", "a" } });
+                Click(BarcodePanel(addIn, Ui.TempDir(), "PNG"), "Save");
+                var qrcode = addIn.Panel<UserControl_QRCodeGenerator>();
+                Text(qrcode, "textBox_QRcodeKey", "barcode");
+                Text(qrcode, "textBox_QRcodeSave", "GenQrcode");
+                Text(qrcode, "textBox_fileNameColumn", "barcodeFile");
+                Text(qrcode, "textBox_QRcodePath", Ui.TempDir());
+                Click(qrcode, "Save");
+            });
+            Assert.Equal("A100", Decode(Cell(addIn, 2, 1)));
+            Assert.Equal("A100", Decode(Cell(addIn, 2, 2)));
+        }
+
+        [Fact]
         public void BarcodeAndQRcode_WithoutTheKeyColumn_ShowTheirMessage_AndWriteNothing()
         {
             string dir = Ui.TempDir();

@@ -104,9 +104,16 @@ namespace SydaVia.AiXML
 
                 ExcelComm.getRowData_Buffer(in_sheet, sourceRow, ExcelComm._Def_GetType_Value, iStartRow);
 
-                // The key is reset for each row, so a save column that comes before the key column
-                // in the header order sees an empty key and gets the placeholder image.
+                // The key is read for each row before the loop, so a save column may come before
+                // or after the key column in the header order.
                 string Row_Barcode_key = "";
+                for (int k = 0; k < sourceRow.Length; k++)
+                {
+                    if (Array.IndexOf(in_Config._barcodeKeys, HeaderColumns[k]) > -1)
+                    {
+                        Row_Barcode_key = (sourceRow[k] == null) ? "" : sourceRow[k].Trim();
+                    }
+                }
                 for (int i = 0; i < sourceRow.Length; i++)
                 {
                     string sValue = sourceRow[i];
