@@ -71,6 +71,8 @@ namespace ZenneVel.Froms
             
             table_Field.TableModel.Rows.Clear();
             table_Data.TableModel.Rows.Clear();
+            _Columnlist = null;
+            _DataList = null;
                         
             if (File.Exists (in_FileName) == false )
             {
@@ -83,7 +85,7 @@ namespace ZenneVel.Froms
             try
             {
                 // _Columnlist and _DataList are public so the caller can read them after the
-                // dialog closes. They stay null if no file was ever loaded.
+                // dialog closes. They are null until a file loads.
                 _Columnlist = SydaVia.AiXML.CSVComm.getColumnsToFieldList(in_FileName);
 
                 for(int i=0; i<_Columnlist.Count; i++)

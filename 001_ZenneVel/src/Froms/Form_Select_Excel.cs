@@ -135,6 +135,8 @@ namespace ZenneVel.Froms
             // empty.
             table_Field.TableModel.Rows.Clear();
             table_Data.TableModel.Rows.Clear();
+            this._Columnlist = null;
+            this._DataList = null;
 
             if (in_Worksheet == null) return;
 

@@ -69,8 +69,8 @@ namespace ZenneVel.Froms
         }
 
         /// <summary>
-        /// Loads the field list and a preview of the rows. A missing file returns with only the
-        /// field rows cleared. Any failure while reading ends loading silently. The finally block
+        /// Loads the field list and a preview of the rows. A missing file returns with the field
+        /// rows and both lists cleared. Any failure while reading ends loading silently. The finally block
         /// always restores the cursor.
         /// </summary>
         public void initData(String in_FileName)
@@ -78,6 +78,8 @@ namespace ZenneVel.Froms
             this.Cursor = Cursors.WaitCursor;
 
             table_Field.TableModel.Rows.Clear();
+            _Columnlist = null;
+            _DataList = null;
 
             if (!System.IO.File.Exists(in_FileName))
             {
