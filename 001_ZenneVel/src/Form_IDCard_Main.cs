@@ -43,7 +43,7 @@ namespace ZenneVel
             {
                 Thread.CurrentThread.CurrentUICulture = new CultureInfo("ko-KR");
             }
-            _myResource = new System.Resources.ResourceManager(this.ToString()
+            _myResource = new System.Resources.ResourceManager(typeof(Form_IDCard_Main).FullName
                                         , typeof(Form_IDCard_Main).Assembly);
 
         }

@@ -29,7 +29,7 @@ namespace ZenneVel.Froms
 			else System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("ko-KR");
 
 			// Strings are looked up in this form's own assembly.
-			_myResource = new System.Resources.ResourceManager(this.ToString(), typeof(Form_DB_Add_Sample).Assembly);
+			_myResource = new System.Resources.ResourceManager(typeof(Form_DB_Add_Sample).FullName, typeof(Form_DB_Add_Sample).Assembly);
 
 
 

@@ -37,7 +37,7 @@ namespace ZenneVel.Froms
 			if (_mCfg._LanguageType == comm._Def_Language_English) System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en");
 			else System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("ko-KR");
 
-			_myResource = new System.Resources.ResourceManager(this.ToString(), typeof(Form_InsertField).Assembly);
+			_myResource = new System.Resources.ResourceManager(typeof(Form_DB_AdditionalInformation).FullName, typeof(Form_InsertField).Assembly);
 
 
 

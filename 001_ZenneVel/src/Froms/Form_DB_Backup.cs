@@ -38,7 +38,7 @@ namespace ZenneVel.Froms
                 Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("ko-KR");
             }
 
-            _myResource = new System.Resources.ResourceManager(this.ToString(), typeof(Form_DB_Backup).Assembly);
+            _myResource = new System.Resources.ResourceManager(typeof(Form_DB_Backup).FullName, typeof(Form_DB_Backup).Assembly);
         }
         #endregion
 

@@ -119,7 +119,7 @@ namespace ZenneVel.Froms
                 Thread.CurrentThread.CurrentUICulture = new CultureInfo("ko-KR");
             }
 
-            _myResource = new ResourceManager(this.ToString(), typeof(Form_DB_Create).Assembly);
+            _myResource = new ResourceManager(typeof(Form_DB_Create).FullName, typeof(Form_DB_Create).Assembly);
         }
         #endregion
 

@@ -64,7 +64,7 @@ namespace ZenneVel.Froms
                     new CultureInfo("ko-KR");
             }
 
-            _myResource = new ResourceManager(this.ToString(), typeof(Form_DB_InsertModify_Form).Assembly);
+            _myResource = new ResourceManager(typeof(Form_DB_InsertModify_Form).FullName, typeof(Form_DB_InsertModify_Form).Assembly);
         }
 
         /// <summary>

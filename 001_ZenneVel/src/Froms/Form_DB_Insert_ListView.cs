@@ -68,7 +68,7 @@ namespace ZenneVel.Froms
                     new CultureInfo("ko-KR");
             }
 
-            _myResource = new ResourceManager(this.ToString(), typeof(Form_DB_Insert_ListView).Assembly);
+            _myResource = new ResourceManager(typeof(Form_DB_Insert_ListView).FullName, typeof(Form_DB_Insert_ListView).Assembly);
         }
 
         /// <summary>

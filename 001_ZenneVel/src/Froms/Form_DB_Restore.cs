@@ -55,7 +55,7 @@ namespace ZenneVel.Froms
                     new CultureInfo("ko-KR");
             }
 
-            _myResource = new ResourceManager(this.ToString(), typeof(Form_DB_Restore).Assembly);
+            _myResource = new ResourceManager(typeof(Form_DB_Restore).FullName, typeof(Form_DB_Restore).Assembly);
         }
 
         /// <summary>

@@ -63,7 +63,7 @@ namespace ZenneVel.Froms
                 Thread.CurrentThread.CurrentUICulture = new CultureInfo("ko-KR");
             }
 
-            this._myResource = new ResourceManager(this.ToString(), typeof(Form_IDCard_Config).Assembly);
+            this._myResource = new ResourceManager(typeof(Form_IDCard_Config).FullName, typeof(Form_IDCard_Config).Assembly);
         }
 
         public void initLicense()

@@ -161,7 +161,7 @@ namespace ZenneVel.Froms
             }
 
             //적용!
-            _myResource = new ResourceManager(ToString(), typeof(Form_QueryForm_Design).Assembly);
+            _myResource = new ResourceManager(typeof(Form_QueryForm_Design).FullName, typeof(Form_QueryForm_Design).Assembly);
         }
 
         public void initDB()

@@ -35,7 +35,7 @@ namespace ZenneVel.Froms
                 System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("ko-KR");
             }
 
-            _myResource = new System.Resources.ResourceManager(this.ToString(), typeof(Form_Search).Assembly);
+            _myResource = new System.Resources.ResourceManager(typeof(Form_Search).FullName, typeof(Form_Search).Assembly);
         }
 
         private void button_Close_Click(object sender, EventArgs e)

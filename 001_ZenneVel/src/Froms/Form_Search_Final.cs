@@ -32,7 +32,7 @@ namespace ZenneVel.Froms
                 System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("ko-KR");
             }
 
-            _myResource = new System.Resources.ResourceManager(this.ToString(), typeof(Form_Search_Final).Assembly);
+            _myResource = new System.Resources.ResourceManager(typeof(Form_Search_Final).FullName, typeof(Form_Search_Final).Assembly);
         }
 
     }

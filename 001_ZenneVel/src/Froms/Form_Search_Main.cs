@@ -38,7 +38,7 @@ namespace ZenneVel.Froms
                 System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("ko-KR");
             }
 
-            _myResource = new System.Resources.ResourceManager(this.ToString(), typeof(Form_Add_Main).Assembly);
+            _myResource = new System.Resources.ResourceManager(typeof(Form_Search_Main).FullName, typeof(Form_Add_Main).Assembly);
         }
 
 

@@ -55,7 +55,7 @@ namespace ZenneVel.Froms
                 Thread.CurrentThread.CurrentUICulture = new CultureInfo("ko-KR");
             }
 
-            _myResource = new ResourceManager(this.ToString(), typeof(Form_Select_XML).Assembly);
+            _myResource = new ResourceManager(typeof(Form_Select_AiXML).FullName, typeof(Form_Select_XML).Assembly);
         }
         #endregion
 

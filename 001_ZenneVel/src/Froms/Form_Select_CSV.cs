@@ -42,7 +42,7 @@ namespace ZenneVel.Froms
                 System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("ko-KR");
             }
             // 언어 파일(xxx.ko-KR.resx)의 위치 설정
-            _myResource = new System.Resources.ResourceManager(this.ToString(), typeof(Form_Select_CSV).Assembly);
+            _myResource = new System.Resources.ResourceManager(typeof(Form_Select_CSV).FullName, typeof(Form_Select_CSV).Assembly);
             return ;
         }
         

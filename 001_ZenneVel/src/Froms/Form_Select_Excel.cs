@@ -60,7 +60,7 @@ namespace ZenneVel.Froms
                 Thread.CurrentThread.CurrentUICulture = new CultureInfo("ko-KR");
             }
 
-            this._myResource = new ResourceManager(this.ToString(), typeof(Form_Select_Excel).Assembly);
+            this._myResource = new ResourceManager(typeof(Form_Select_Excel).FullName, typeof(Form_Select_Excel).Assembly);
         }
 
         /// <summary>

@@ -28,7 +28,7 @@ namespace ZenneVel.Froms
             }
             // The UI culture is set first. Anything other than the English setting falls back to
             // Korean.
-            _myResource = new System.Resources.ResourceManager(this.ToString(), typeof(Form_Select_XML).Assembly);
+            _myResource = new System.Resources.ResourceManager(typeof(Form_Select_XML).FullName, typeof(Form_Select_XML).Assembly);
         }
 
         #endregion

@@ -26,7 +26,7 @@ namespace ZenneVel.Froms
             {
                 System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("ko-KR");
             }
-            _myResource = new System.Resources.ResourceManager(this.ToString(), typeof(Form_Tools).Assembly);
+            _myResource = new System.Resources.ResourceManager(typeof(Form_Tools).FullName, typeof(Form_Tools).Assembly);
             
         }
 

@@ -38,7 +38,7 @@ namespace ZenneVel.Froms
             else
                 Thread.CurrentThread.CurrentUICulture = new CultureInfo("ko-KR");
 
-            _myResource = new ResourceManager(this.ToString(), typeof(Form_changePassword).Assembly);
+            _myResource = new ResourceManager(typeof(Form_changePassword).FullName, typeof(Form_changePassword).Assembly);
         }
         public void initDB()
         {

@@ -51,7 +51,7 @@ namespace evneZo
             {
                 Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("ko-KR");
             }
-            this._myResource = new ResourceManager(this.ToString(), typeof(Form_process).Assembly);
+            this._myResource = new ResourceManager(typeof(Form_process).FullName, typeof(Form_process).Assembly);
         }
         
         public string processMessage

@@ -47,7 +47,7 @@ namespace SydaVia.Forms
                 System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("ko-KR");
             }
 
-            _myResource = new ResourceManager(this.ToString(), typeof(Form_Main_Config).Assembly);
+            _myResource = new ResourceManager(typeof(Form_Main_Config).FullName, typeof(Form_Main_Config).Assembly);
         }
 
         public void initLicense()

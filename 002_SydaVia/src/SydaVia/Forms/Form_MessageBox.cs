@@ -44,7 +44,7 @@ namespace SydaVia.Forms
                 System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("ko-KR");
             }
 
-            _myResource = new ResourceManager(this.ToString(), typeof(Form_MessageBox).Assembly);
+            _myResource = new ResourceManager(typeof(Form_MessageBox).FullName, typeof(Form_MessageBox).Assembly);
 
         }
 
