@@ -87,18 +87,18 @@ namespace SydaVia.AiXML
                     {
                         for (int jj = 0; jj < (int)_countP; jj++)
                         {
-                            int writePos = rowCnt;
-                            // Output interleaves the sheets. The ii-th item of each of the P
-                            // sheets comes next. For example, trimNumM 6 gives reads 0, 6, 12, 18,
-                            // then 1, 7 and so on.
-                            int readPos = jj * trimNumM + ii + _trimPosition;
-                            writePos += beginPos;
+                            int readPos = rowCnt;
+                            // Output interleaves the sheets. Source rows in order go to the ii-th
+                            // item of each of the P sheets. For example, trimNumM 6 gives writes 0,
+                            // 6, 12, 18, then 1, 7 and so on.
+                            int writePos = jj * trimNumM + ii + _trimPosition;
                             readPos += beginPos;
-                            readPos += _troopPosition;
+                            writePos += beginPos;
+                            writePos += _troopPosition;
                             setValue(in_dCfg,
                                     columnNames, _indexColumnPosArr,
                                     sourceWorksheet, destinationWorksheet,
-                                    writePos, readPos);
+                                    readPos, writePos);
                             rowCnt++;
                         }
                     }
@@ -113,17 +113,17 @@ namespace SydaVia.AiXML
                 {
                     for (int ii = 0; ii < allTrimNum; ii++)
                     {
-                        int writePos = rowCnt;
+                        int readPos = rowCnt;
                         // Each group of L×M rows is written reversed. For example, 6 gives source
                         // order 5,4,3,2,1,0, then 11…6.
-                        int readPos = allTrimNum - 1 - ii + _trimPosition;
-                        writePos += beginPos;
+                        int writePos = allTrimNum - 1 - ii + _trimPosition;
                         readPos += beginPos;
-                        readPos += _troopPosition;
+                        writePos += beginPos;
+                        writePos += _troopPosition;
                         setValue(in_dCfg,
                                 columnNames, _indexColumnPosArr,
                                 sourceWorksheet, destinationWorksheet,
-                                writePos, readPos);
+                                readPos, writePos);
                         rowCnt++;
                     }
                     _trimPosition += allTrimNum;
@@ -137,17 +137,17 @@ namespace SydaVia.AiXML
                 {
                     for (int ii = 0; ii < widthTrimNum; ii++)
                     {
-                        int writePos = rowCnt;
+                        int readPos = rowCnt;
                         // Each run of L rows is reversed. For example, L 3 gives 2,1,0, then
                         // 5,4,3.
-                        int readPos = widthTrimNum - 1 - ii + _trimPosition;
-                        writePos += beginPos;
+                        int writePos = widthTrimNum - 1 - ii + _trimPosition;
                         readPos += beginPos;
-                        readPos += _troopPosition;
+                        writePos += beginPos;
+                        writePos += _troopPosition;
                         setValue(in_dCfg,
                                 columnNames, _indexColumnPosArr,
                                 sourceWorksheet, destinationWorksheet,
-                                writePos, readPos);
+                                readPos, writePos);
                         rowCnt++;
                     }
                     _trimPosition += widthTrimNum;
@@ -170,9 +170,8 @@ namespace SydaVia.AiXML
             return true;
         }
         /// <summary>
-        /// The names are swapped: in_PosS is the write row and in_PosD is the read row. So oRange_S
-        /// is in the destination and oRange_D is in the source, and the assignments copy
-        /// destination to source.
+        /// in_PosS is the row read from in_WorksheetS and in_PosD the row written in
+        /// in_WorksheetD.
         /// </summary>
         public static void setValue(reorderConfig in_dCfg, string[] in_ColumnName, int[] in_indexColumnPos,
             Microsoft.Office.Interop.Excel.Worksheet in_WorksheetS, Microsoft.Office.Interop.Excel.Worksheet in_WorksheetD,
