@@ -13,7 +13,7 @@ using ZXing;
 
 namespace ZenneVel.Tests
 {
-    /// <summary>The add-in's code panels (jobs 16-19): AiXML conversion, barcodes, QR codes, vCard QR codes.</summary>
+    /// <summary>The add-in's code panels: AiXML conversion, barcodes, QR codes, vCard QR codes.</summary>
     public class AddInCodesTests
     {
         private static T F<T>(object in_obj, string in_name)
