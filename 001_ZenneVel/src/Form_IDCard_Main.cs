@@ -157,7 +157,7 @@ namespace ZenneVel
         {
             Form_Select_Excel dlg = new Form_Select_Excel();
 
-            dlg.ShowDialog((System.Windows.Forms.Form)this);
+            dlg.ShowDialog(this);
             // Rows are written only after the dialog is confirmed, using the columns and rows it
             // collected and the DB and table names as they stand at that moment.
             if (dlg._isOK)
@@ -170,7 +170,7 @@ namespace ZenneVel
         private void addCSV_ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Form_Select_CSV dlg = new Form_Select_CSV();
-            dlg.ShowDialog((System.Windows.Forms.Form)this);
+            dlg.ShowDialog(this);
 
             if (dlg._isOK)
             {
@@ -181,7 +181,7 @@ namespace ZenneVel
         private void addXML_ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Form_Select_XML dlg = new Form_Select_XML();
-            dlg.ShowDialog((System.Windows.Forms.Form)this);
+            dlg.ShowDialog(this);
 
             if (dlg._isOK)
             {
@@ -192,7 +192,7 @@ namespace ZenneVel
         private void addAiXML_ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Form_Select_AiXML dlg = new Form_Select_AiXML();
-            dlg.ShowDialog((System.Windows.Forms.Form)this);
+            dlg.ShowDialog(this);
 
             if (dlg._isOK)
             {
@@ -214,7 +214,7 @@ namespace ZenneVel
 
             dlg.setDBinfo(textBox_DB_Name.Text.Trim(), textBox_Table_Name.Text.Trim());
 
-            dlg.ShowDialog((System.Windows.Forms.Form)this);
+            dlg.ShowDialog(this);
         }
 
         private void addDirectForm_ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -231,7 +231,7 @@ namespace ZenneVel
 
             var dlg = new Froms.Form_DB_InsertModify_Form(cfg,SydaVia.AiXML.ToSQLite_Config._Def_Mode_Insert);
 
-            dlg.ShowDialog((System.Windows.Forms.Form)this);
+            dlg.ShowDialog(this);
         }
 
         private void searchDirectList_ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -246,7 +246,7 @@ namespace ZenneVel
 
             dlg.setDBinfo(textBox_DB_Name.Text.Trim(), textBox_Table_Name.Text.Trim());
 
-            dlg.ShowDialog((System.Windows.Forms.Form)this);
+            dlg.ShowDialog(this);
         }
 
         private void searchDirectForm_ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -261,41 +261,41 @@ namespace ZenneVel
 
             dlg.setDBinfo(textBox_DB_Name.Text.Trim(), textBox_Table_Name.Text.Trim());
 
-            dlg.ShowDialog((System.Windows.Forms.Form)this);
+            dlg.ShowDialog(this);
         }
 
         private void dBBackup_ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Form_DB_Backup dlg = new Form_DB_Backup();
 
-            dlg.ShowDialog((System.Windows.Forms.Form)this);
+            dlg.ShowDialog(this);
         }
 
         private void dBRestore_ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Form_DB_Restore dlg = new Form_DB_Restore();
 
-            dlg.ShowDialog((System.Windows.Forms.Form)this);
+            dlg.ShowDialog(this);
         }
 
         private void dBPasswordChange_ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Form_changePassword dlg = new Form_changePassword();
 
-            dlg.ShowDialog((System.Windows.Forms.Form)this);
+            dlg.ShowDialog(this);
         }
 
         private void dBAdditionalInformation_ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Form_DB_AdditionalInformation dlg = new Form_DB_AdditionalInformation();
 
-            dlg.ShowDialog((System.Windows.Forms.Form)this);
+            dlg.ShowDialog(this);
         }
 
         private void formDesign_ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             using (Form_QueryForm_Design dlg = new Form_QueryForm_Design())
-                dlg.ShowDialog((System.Windows.Forms.Form)this);
+                dlg.ShowDialog(this);
         }
     }
 }

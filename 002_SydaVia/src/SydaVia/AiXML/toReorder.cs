@@ -85,7 +85,7 @@ namespace SydaVia.AiXML
 
                     for (int ii = 0; ii < trimNumM; ii++)
                     {
-                        for (int jj = 0; jj < (int)_countP; jj++)
+                        for (int jj = 0; jj < _countP; jj++)
                         {
                             int readPos = rowCnt;
                             // Output interleaves the sheets. Source rows in order go to the ii-th
@@ -107,7 +107,7 @@ namespace SydaVia.AiXML
             }
             else if (in_dCfg._sort_Type == comm._Def_ReorderType_Descent)// 내림정렬
             {
-                int allTrimNum = (int)(_countL * _countM);
+                int allTrimNum = _countL * _countM;
                 rowCnt = 0;
                 for (rowCnt = 0; rowCnt < rowCount;)
                 {
