@@ -253,6 +253,22 @@ namespace SydaVia.AiXML
         }
 
         /// <summary>
+        /// The trimmed value of the last column whose name is one of in_keys, or "" when none is.
+        /// </summary>
+        public static string getKeyColumnData(string[] in_columnNames, string[] in_columnDatas, string[] in_keys)
+        {
+            string data = "";
+            for (int i = 0; i < in_columnDatas.Length; i++)
+            {
+                if (Array.IndexOf(in_keys, in_columnNames[i]) > -1)
+                {
+                    data = (in_columnDatas[i] == null) ? "" : in_columnDatas[i].Trim();
+                }
+            }
+            return data;
+        }
+
+        /// <summary>
         /// 총열의 항목수
         /// </summary>
         /// <param name="in_sheet"></param>

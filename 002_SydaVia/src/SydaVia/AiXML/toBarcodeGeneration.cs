@@ -106,14 +106,7 @@ namespace SydaVia.AiXML
 
                 // The key is read for each row before the loop, so a save column may come before
                 // or after the key column in the header order.
-                string Row_Barcode_key = "";
-                for (int k = 0; k < sourceRow.Length; k++)
-                {
-                    if (Array.IndexOf(in_Config._barcodeKeys, HeaderColumns[k]) > -1)
-                    {
-                        Row_Barcode_key = (sourceRow[k] == null) ? "" : sourceRow[k].Trim();
-                    }
-                }
+                string Row_Barcode_key = ExcelComm.getKeyColumnData(HeaderColumns, sourceRow, in_Config._barcodeKeys);
                 for (int i = 0; i < sourceRow.Length; i++)
                 {
                     string sValue = sourceRow[i];

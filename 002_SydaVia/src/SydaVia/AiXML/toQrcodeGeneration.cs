@@ -78,14 +78,7 @@ namespace SydaVia.AiXML
 
                 try
                 {
-                    string _qrcodeData = "";
-                    for (int k = 0; k < tempData.Length; k++)
-                    {
-                        if (Array.IndexOf(in_Config._QRcodeKeys, columnNames[k]) > -1)
-                        {
-                            _qrcodeData = (tempData[k] == null) ? "" : tempData[k].Trim();
-                        }
-                    }
+                    string _qrcodeData = ExcelComm.getKeyColumnData(columnNames, tempData, in_Config._QRcodeKeys);
 
                     // The data cell is read before the loop, so the target column may come
                     // before or after it in the sheet.
