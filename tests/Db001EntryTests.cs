@@ -15,16 +15,18 @@ namespace ZenneVel.Tests
         public void DirectList_EntersOneRecordFromTheGrid()
         {
             string db = Make("people", "name", "code");
+            Rows(db, "alter table people add column age INT");   // a type the program doesn't make
             Run(() => { var main = Main(db, "people"); Click(main, "addDirectList_ToolStripMenuItem"); main.Close(); }, f =>
             {
                 var rows = Field<XPTable.Models.Table>(f, "table_Data").TableModel.Rows;
                 rows.First(r => r.Cells[0].Text == "name").Cells[2].Text = "Kim";
                 rows.First(r => r.Cells[0].Text == "code").Cells[2].Text = "A1";
+                rows.First(r => r.Cells[0].Text == "age").Cells[2].Text = "7";
                 Click(f, "button_OK");
                 return true;
             });
             Assert.Contains("Insert OK!", Ui.Messages);
-            Assert.Equal(new[] { "Kim/A1" }, Rows(db, "select name, code from people"));
+            Assert.Equal(new[] { "Kim/A1/7" }, Rows(db, "select name, code, age from people"));
         }
 
         [Fact]
@@ -39,7 +41,9 @@ namespace ZenneVel.Tests
                 panel.Controls.Add(new TextBox_Control { zDbFieldName = "code", Left = 10, Top = 40 });
                 Assert.True(DesignComm.Save_FormXML_DB(db, "people", new DesignComm.DesignFormData(-1, "people",
                     evneZo.comm._Def_DesignForm_DB_ActionDB_ADD, DesignComm.getXML_From_Controls(panel))));
-                var main = Main(db, "people");
+                // the DB typed into the main window, not the saved default, takes the entry
+                var main = Main(Make("people", "name", "code"), "people");
+                Field<TextBox>(main, "textBox_DB_Name").Text = db;
                 Click(main, "addDirectForm_ToolStripMenuItem");
                 main.Close();
             }, f =>

@@ -78,7 +78,7 @@ namespace ZenneVel.Tests
         }
 
         [Fact]
-        public void Restore_WithoutABackupOrATarget_IsRefused()
+        public void Restore_WithoutABackupOrATarget_IsRefused_AndOntoTheBackupItself_KeepsIt()
         {
             string db = Make();
             string backup = Path.Combine(new SydaVia.AiXML.mainConfig()._DB_Backup, Path.GetFileName(db) + "_copy");
@@ -94,9 +94,28 @@ namespace ZenneVel.Tests
                 files.Items.Cast<ListViewItem>().First(i => ((FileInfo)i.Tag).Name == Path.GetFileName(backup)).Selected = true;
                 Field<TextBox>(f, "textBox_DB_FileName").Text = "";
                 Click(f, "button_restore");
+                Field<TextBox>(f, "textBox_DB_FileName").Text = backup;
+                Ui.Answer = DialogResult.Yes;
+                Click(f, "button_restore");
                 return true;
             });
-            Assert.Equal(new[] { "Select DB Not found!", "Check Restore DB File" }, Ui.Messages);
+            Assert.Equal(new[] { "Select DB Not found!", "Check Restore DB File", " Exists a DB file. Do you want to recover?", " Restore DB OK" }, Ui.Messages);
+            Assert.Equal(File.ReadAllBytes(db), File.ReadAllBytes(backup));
+        }
+
+        [Fact]
+        public void ColumnRoles_OnADbWithoutTheInformationTable_ShowTheQueryErrorAndClose()
+        {
+            string db = Make();
+            Rows(db, "drop table " + evneZo.comm._Def_DB_InforTableName);
+            Run(() => Click(Main(db), "dBAdditionalInformation_ToolStripMenuItem"), f =>
+            {
+                var tables = Field<ComboBox>(f, "comboBox_DB_Table");
+                tables.SelectedIndex = tables.FindStringExact(TableName);
+                Click(f, "button_OK");
+                return false;
+            });
+            Assert.Contains(Ui.Messages, m => m.Contains("no such table"));
         }
 
         [Fact]

@@ -124,29 +124,34 @@ namespace ZenneVel.Froms
                 MessageBox.Show("Check Restore DB File");
                 return;
             }
-            // The existing target is deleted only after a Yes; No leaves it unchanged. The delete
-            // is needed because FileInfo.CopyTo(string) throws when the destination already
-            // exists.
+            // An existing target is replaced only after a Yes; No leaves it unchanged. The backup
+            // is first copied in full beside it, so a failed copy leaves the existing DB as it was.
+            string restoreFile = this.textBox_DB_FileName.Text;
             if (File.Exists(this.textBox_DB_FileName.Text))
             {
                 if (MessageBox.Show(" Exists a DB file. Do you want to recover?", "", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
                 {
-                    try
-                    {
-                        File.Delete(this.textBox_DB_FileName.Text);
-                    }
-                    catch
-                    {
-                        MessageBox.Show("Restore - Error ");
-                        return;
-                    }
+                    restoreFile += ".restore";
                 }else
                 {
                     return;
                 }
             }
 
-            _selectItem.CopyTo(this.textBox_DB_FileName.Text);
+            try
+            {
+                _selectItem.CopyTo(restoreFile, true);
+                if (restoreFile != this.textBox_DB_FileName.Text)
+                {
+                    File.Delete(this.textBox_DB_FileName.Text);
+                    File.Move(restoreFile, this.textBox_DB_FileName.Text);
+                }
+            }
+            catch
+            {
+                MessageBox.Show("Restore - Error ");
+                return;
+            }
             MessageBox.Show(" Restore DB OK");
         }
 

@@ -922,6 +922,7 @@ namespace SydaVia.AiXML
                     case "CHAR":
                     case "TEXT":
                     case "VARCHAR":
+                    default:
                         {
                             string value = in_DataList[ii]._Data;
                             if (value == "null" || value == "NULL")
@@ -938,7 +939,7 @@ namespace SydaVia.AiXML
                         try
                         {
                             DateTime m_value = DateTime.Parse(in_DataList[ii]._Data);
-                            string dateValue = m_value.ToString();
+                            string dateValue = m_value.ToString("yyyy-MM-dd HH:mm:ss");
                             retText += "'" + dateValue + "'";
                         }
                         catch
@@ -985,6 +986,7 @@ namespace SydaVia.AiXML
                     case "CHAR":
                     case "TEXT":
                     case "VARCHAR":
+                    default:
                         if (in_List[ii]._Text == "null" || in_List[ii]._Text == "NULL")
                         {
                             retText += makeKeyVal(in_List[ii]._Key, in_List[ii]._Text, false, in_keyValue);
@@ -1135,7 +1137,13 @@ namespace SydaVia.AiXML
             in_data._Connection = openDB(in_data._DB_FileName, in_data._Password);
 
             query = string.Format("select * from {0} where table_name='{1}'", evneZo.comm._Def_DB_InforTableName, (in_data._TABLE_Name ?? "").Replace("'", "''"));
-            if (Query(in_data._Connection, query)._Datas.Count > 0)
+            QueryResult found = Query(in_data._Connection, query);
+            if (found == null)
+            {
+                closeDB(in_data._Connection);
+                return false;
+            }
+            if (found._Datas.Count > 0)
             {
                 query = in_data.makeUpdateQuery();
                 Query(in_data._Connection, query);
