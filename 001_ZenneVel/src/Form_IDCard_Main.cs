@@ -228,6 +228,8 @@ namespace ZenneVel
             ToSQLite_Config cfg = new ToSQLite_Config();
             // Insert mode is set on the config and also passed as the form's mode argument.
             cfg._mode = ToSQLite_Config._Def_Mode_Insert;
+            cfg.DataBaseFileNameFull = textBox_DB_Name.Text.Trim();
+            cfg.TABLE_name = textBox_Table_Name.Text.Trim();
 
             var dlg = new Froms.Form_DB_InsertModify_Form(cfg,SydaVia.AiXML.ToSQLite_Config._Def_Mode_Insert);
 

@@ -144,6 +144,8 @@ namespace ZenneVel.Froms
             // The insert mode is stored on the config and also passed as the form's own mode
             // argument.
             _tCfg._mode = ToSQLite_Config._Def_Mode_Insert;
+            _tCfg.DataBaseFileNameFull = textBox_DB_Name.Text.Trim();
+            _tCfg.TABLE_name = textBox_Table_Name.Text.Trim();
             Form_DB_InsertModify_Form _frm = new Form_DB_InsertModify_Form(_tCfg, ToSQLite_Config._Def_Mode_Insert);
             _frm.ShowDialog(this);
         }

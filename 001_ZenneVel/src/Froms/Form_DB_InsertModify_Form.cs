@@ -69,13 +69,13 @@ namespace ZenneVel.Froms
 
         /// <summary>
         /// Loads the saved layout for the current mode into panel_Form and reads the table's column
-        /// list. The database and table names come from the main config defaults, not from
-        /// in_config.
+        /// list. The database and table names are in_config's, or the main config defaults when
+        /// it names none.
         /// </summary>
         public void initDB()
         {
-            this.textBox_DB_Name.Text = _mCfg._defaultWorkDBFileName;
-            this.textBox_Table_Name.Text = _mCfg._defaultWorkTableName;
+            this.textBox_DB_Name.Text = _config.DataBaseFileNameFull != "" ? _config.DataBaseFileNameFull : _mCfg._defaultWorkDBFileName;
+            this.textBox_Table_Name.Text = _config.TABLE_name != "" ? _config.TABLE_name : _mCfg._defaultWorkTableName;
 
             if (_mode == ToSQLite_Config._Def_Mode_Insert)
             {

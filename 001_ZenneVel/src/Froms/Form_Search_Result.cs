@@ -198,6 +198,8 @@ namespace ZenneVel.Froms
             {
                 SydaVia.AiXML.ToSQLite_Config config = new SydaVia.AiXML.ToSQLite_Config();
                 config._mode = SydaVia.AiXML.ToSQLite_Config._Def_Mode_Insert;
+                config.DataBaseFileNameFull = _config.DataBaseFileNameFull;
+                config.TABLE_name = _config.TABLE_name;
 
                 Form_DB_InsertModify_Form d = new Form_DB_InsertModify_Form(config, SydaVia.AiXML.ToSQLite_Config._Def_Mode_Insert);
                 d.ShowDialog(this);
