@@ -114,6 +114,24 @@ namespace ZenneVel.Tests
             Assert.Empty(Directory.GetFiles(dir));
         }
 
+        [Fact]
+        public void AiXmlConv_LayoutFileInUse_StopsTheRunWithoutAnError()
+        {
+            string dir = Ui.TempDir();
+            using (File.Open(Path.Combine(dir, "book.xlsx.mult.xml"), FileMode.Create, FileAccess.ReadWrite, FileShare.None))
+                Ui.Run(() =>
+                {
+                    var panel = AddIn.Start(new[] { new object[] { "name", "code" }, new object[] { "Kim", "A1" } }).Panel<UserControl_AiXML_conv>();
+                    F<ComboBox>(panel, "comboBox_DataSheet").SelectedIndex = 0;
+                    Text(panel, "textBox_SavePath", dir);
+                    F<UIToolbox.CheckGroupBox>(panel, "checkGroupBox_outputFileType").Checked = false;
+                    F<UIToolbox.CheckGroupBox>(panel, "checkGroupBox_Layout").Checked = true;
+                    F<UIToolbox.CheckGroupBox>(panel, "checkGroupBox_LayoutMulti").Checked = false;
+                    Click(panel, "button_OK");
+                }, PressOk);
+            Assert.Equal(0, new FileInfo(Path.Combine(dir, "book.xlsx.mult.xml")).Length);
+        }
+
         private static UserControl_BarCodeGenerator BarcodePanel(ThisAddIn in_addIn, string in_dir, string in_format)
         {
             var panel = in_addIn.Panel<UserControl_BarCodeGenerator>();
@@ -242,7 +260,7 @@ namespace ZenneVel.Tests
         }
 
         [Fact]
-        public void BarcodeAndQRcode_WithoutTheKeyColumn_ShowTheirMessage_AndWriteNothing()
+        public void BarcodeAndQRcode_WithoutTheKeyColumn_OrABarcodeWidthNotANumber_ShowTheirMessage_AndWriteNothing()
         {
             string dir = Ui.TempDir();
             ThisAddIn addIn = null;
@@ -257,8 +275,12 @@ namespace ZenneVel.Tests
                 Text(qrcode, "textBox_QRcodeSave", "GenBarcode");
                 Text(qrcode, "textBox_QRcodePath", dir);
                 Click(qrcode, "Save");
+                Text(barcode, "textBox_barcodeKey", "barcode");
+                Text(barcode, "textBox_barcodeWidth", "3OO");
+                Click(barcode, "Save");
             });
             Assert.Equal(2, Ui.Messages.Count(m => m.StartsWith("데이터 컬럼명이 없습니다")));
+            Assert.Contains("Please check the encoding type, sizes and unit.", Ui.Messages);
             Assert.Empty(Directory.GetFiles(dir));
             Assert.True(string.IsNullOrEmpty(Cell(addIn, 2, 3)));
         }

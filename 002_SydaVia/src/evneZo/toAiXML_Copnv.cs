@@ -424,6 +424,12 @@ namespace evneZo
                     }
                     catch (IOException)
                     {
+                        if (in_process != null)
+                        {
+                            in_process._isWinClose = true;
+                            in_process.processMessage = "Open Error : " + strFileName;
+                        }
+                        return false;
                     }
                 }
 
@@ -458,6 +464,12 @@ namespace evneZo
                         }
                         catch (IOException)
                         {
+                            if (in_process != null)
+                            {
+                                in_process._isWinClose = true;
+                                in_process.processMessage = "Open Error : " + strFileName;
+                            }
+                            return false;
                         }
                     }
 

@@ -221,7 +221,7 @@ namespace SydaVia.Forms
 			}
 		}
 
-		public void getToVal()
+		public bool getToVal()
 		{
 			try {
 				_config.BarcodeKey = textBox_barcodeKey.Text;
@@ -256,16 +256,19 @@ namespace SydaVia.Forms
 				_config._Interleaved2of5_AutoZeroView = checkBox_Interleaved2of5_AutoZero.Checked;
 
 				_config._EAN13_AutoAppendEndMark = checkBox_AppendMark_EAN13.Checked;
+				return true;
 			}
 			catch {
-				;
+				MessageBox.Show("Please check the encoding type, sizes and unit.");
+				return false;
 			}
 		}
 
-		private void SaveConfig()
+		private bool SaveConfig()
 		{
-			getToVal();
+			if (!getToVal()) return false;
 			_config.saveConfig();
+			return true;
 		}
 
 		#region Event Handling
@@ -448,16 +451,16 @@ namespace SydaVia.Forms
 
 			return;
 		}
-		private void calculationSize()
+		private bool calculationSize()
 		{
-			getToVal();
+			if (!getToVal()) return false;
 
 			_config.sizeCalculation2Pixel();
 
 			SydaVia.AiXML.toBarcodeGeneration.get_CreateBarcodeSize(textBox_sampleTxtData.Text, _config);
 
 			setVal();
-
+			return true;
 		}
 
 
@@ -466,7 +469,7 @@ namespace SydaVia.Forms
 			_fRun = true;
 			// calculationSize writes the computed sizes into the text boxes, so SaveConfig's
 			// second getToVal persists those values rather than the typed ones.
-			calculationSize();
+			if (!calculationSize()) return;
 			SaveConfig();
 
 			evneZo.Form_process pv = new evneZo.Form_process();
@@ -494,7 +497,7 @@ namespace SydaVia.Forms
 		public void sampleView()
 		{
 			// Previewing also persists the current settings.
-			SaveConfig();
+			if (!SaveConfig()) return;
 			string bcGenerationFullPath = "";
 
 			bcGenerationFullPath = System.IO.Path.GetTempFileName();
