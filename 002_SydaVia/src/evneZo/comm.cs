@@ -381,9 +381,9 @@ namespace evneZo{
             return Color.FromArgb((byte)(in_Color >> 24), (byte)(in_Color >> 16), (byte)(in_Color >> 8), (byte)(in_Color));
         }
         public static Color doubleToColor(double in_Color){
-            // The double is truncated to long before shifting; the last channel casts the double
-            // directly, which truncates the fraction as well.
-            return Color.FromArgb((byte)((long)in_Color >> 24), (byte)((long)in_Color >> 16), (byte)((long)in_Color >> 8), (byte)(in_Color));
+            // The double is truncated to long before shifting, and each byte cast keeps the low
+            // 8 bits, as in longToColor.
+            return Color.FromArgb((byte)((long)in_Color >> 24), (byte)((long)in_Color >> 16), (byte)((long)in_Color >> 8), (byte)((long)in_Color));
         }
         public static string getLocalFullPath(string in_path, string in_localPath){
             string ret = "";

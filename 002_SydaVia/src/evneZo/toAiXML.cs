@@ -894,8 +894,9 @@ namespace evneZo
         }
 
         /// <summary>
-        /// Copy, move and fixed are checked as alternatives in that order, the same priority run
-        /// uses. Barcode and QR are checked independently.
+        /// Copy, move and fixed are each checked with their own keys, as run does, so a column
+        /// that run writes as a file reference is declared as one. Barcode and QR are checked
+        /// independently.
         /// </summary>
         private static bool isKey_ns_vars(aixmlConfig in_Config, String in_value)
         {
@@ -916,7 +917,7 @@ namespace evneZo
                     }
                 }
                 //이미지 파일을 이동하고, path를 변경하여 출력하는 Option일 때
-                else if (in_Config._imageMove)
+                if (in_Config._imageMove)
                 {
                     if (Array.IndexOf(in_Config._imgMoveKeys, in_value) > -1)
                     {
@@ -924,7 +925,7 @@ namespace evneZo
                     }
                 }
                 //이미지 파일의 path를 고정하여 출력하는 Option일 때
-                else if (in_Config._imageFixed)
+                if (in_Config._imageFixed)
                 {
                     if ((Array.IndexOf(in_Config._imgFixedKeys, in_value) > -1))
                     {

@@ -173,7 +173,7 @@ namespace SydaVia.AiXML
 
             for (int i = 0; i < columnCount; i++)
             {
-                string currentCol = Convert.ToString(values[row, i + 1]);
+                string currentCol = Convert.ToString(values[1, i + 1]);
                 // Each field keeps its zero-based column position and is typed as text whatever
                 // the cells hold.
                 fields.Add(new fieldType(i, currentCol, "TEXT", evneZo.comm._Def_DB_FieldDataType_TEXT));
@@ -206,7 +206,7 @@ namespace SydaVia.AiXML
 
             for (int i = 0; i < in_dataList.Length; i++)
             {
-                in_dataList[i] = Convert.ToString(values[row, i + 1]);
+                in_dataList[i] = Convert.ToString(values[1, i + 1]);
             }
 
             // True when every slot is null or empty, which callers can treat as a blank row.
@@ -469,7 +469,7 @@ namespace SydaVia.AiXML
             // Row 1 is taken as the header row.
             string[] workBook_column = getColumns(in_sheet, _Def_GetType_Value, 1);
             in_ComboBox.Items.Clear();
-            in_ComboBox.Items.Add(workBook_column);
+            in_ComboBox.Items.AddRange(workBook_column);
         }
 
         /// <summary>

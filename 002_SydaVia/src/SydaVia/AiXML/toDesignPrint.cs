@@ -20,9 +20,8 @@ namespace SydaVia.AiXML
         /// <returns></returns>
         public static bool runOne(DesignPrint_Config in_dCfg, int in_pos)
         {
-            // The data sheet's header is read from row 1 here, while the batch run uses the
-            // configured header row.
-            string[] HeaderColumns = ExcelComm.getColumns(in_dCfg._Worksheet_data, ExcelComm._Def_GetType_Value, 1);
+            // The data sheet's header is read from the configured header row, as in the batch run.
+            string[] HeaderColumns = ExcelComm.getColumns(in_dCfg._Worksheet_data, ExcelComm._Def_GetType_Value, ExcelComm.rowHeader);
 
             // The data sheet needs more columns than the header row number; for example, with the
             // header on row 1 at least two columns are required.

@@ -65,7 +65,7 @@ namespace SydaVia.AiXML
         /// </summary>
         private int _pagecount = -1;
         /// <summary>
-        /// The count is never set here, so it stays -1, and include-all selects no pages.
+        /// The count is never set here, so it stays -1; include-all then selects every page.
         /// </summary>
         public int PageCount
         {
@@ -142,6 +142,9 @@ namespace SydaVia.AiXML
             //check if all pages are beeing used
             if (checkIncludeAllPages && IncludeAllPages)
             {
+                // An unknown count gives null, which the merger takes as all pages.
+                if (PageCount < 0)
+                    return null;
                 List<int> pages = new List<int>();
                 for (int i = 0; i < PageCount; i++)
                 {

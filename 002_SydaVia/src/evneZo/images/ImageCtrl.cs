@@ -557,10 +557,10 @@ namespace evneZo.images
                 bit = 0x80;
                 for (int x = 0; x < bitmapWidth; x++)
                 {
-                    // This sums bytes 1 to 3 of each 4-byte pixel and sets the bit when the sum is
-                    // above 500. For example, 200+200+200=600 sets it, while 150+150+150=450
-                    // leaves it clear.
-                    if (sourceBuffer[sourceIndex + 1] + sourceBuffer[sourceIndex + 2] + sourceBuffer[sourceIndex + 3] > threshold)
+                    // This sums the blue, green and red bytes (0 to 2) of each 4-byte pixel and sets
+                    // the bit when the sum is above 500. For example, 200+200+200=600 sets it, while
+                    // 150+150+150=450 leaves it clear.
+                    if (sourceBuffer[sourceIndex] + sourceBuffer[sourceIndex + 1] + sourceBuffer[sourceIndex + 2] > threshold)
                     {
                         pixelValue += (byte)bit;
                     }
